@@ -54,8 +54,8 @@ namespace SP
 			// The CRC covers bytes 0 to 26. Any change to the payload length must also move this
 			// range, tNum, and the counts in tBuf[5] and tBuf[6].
 			byte[] outValue = ModbusCrc16.ComputeBytes(tBuf.Skip(0).Take(27).ToArray());
-			tBuf[27] = outValue[0];//Crc High
-			tBuf[28] = outValue[1];//Crc Low
+			tBuf[27] = outValue[0];//Crc Low
+			tBuf[28] = outValue[1];//Crc High
 			
 			timerPoll.Interval = 80;
 			tType = tTypeE.tTypeTempDevSet;

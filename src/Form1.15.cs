@@ -76,7 +76,7 @@ namespace SP
 
         private enum tTypeE : int
         {
-            tTypeNone,
+            tTypeNone, tUnknow = tTypeNone,
             tTypeTempDevSet,
             tTypeTempDevRead,
             tTypeCurreDevRead,
@@ -93,23 +93,11 @@ namespace SP
             actioSend,
             presetReg,
             insulResisRead,
-            insulSettiRead
+            insulSettiRead,
+            tRead
         }
         #endregion
 
-        #region 命令类型
-
-        private enum eCmd : int
-        {
-            Fine = 0,
-            ReadTemp = 1,
-            ReadCurre = 2,
-            ReadEnerg = 3,
-            ReadConve = 4,
-            ReadFrequ = 5,
-            Set = 6
-        }
-        #endregion
         private enum devT : int
         {
             AI8 = 0x1e,

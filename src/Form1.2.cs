@@ -22,16 +22,8 @@ namespace SP
         byte[]  rBuf=new byte[4096];
         byte[] tBuf=new byte[256];
         byte[] devSettiData=new byte[64];
-        enum pollTypeE{
-		pollTypeReadMeasu,			//读测量数据
-		pollTypeReadSetting,		//读取参数设置
-		pollTypeWriteSetting,		//写参数设置
-
-		pollTypeFactorySetting,		//厂家的参数设置
-		pollTypeFine				//优化
-	    }	
         /// <summary>
-        /// The poll type starts at pollTypeFine, the last value of the enum.
+        /// The poll type starts at pollTypeFine.
         /// </summary>
         pollTypeE pollType=pollTypeE.pollTypeFine;
         int PollInterval=1000;//ms

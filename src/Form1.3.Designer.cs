@@ -742,6 +742,7 @@ namespace SP
             this.insul.Name = "insul";
             this.insul.Size = new System.Drawing.Size(859, 488);
             this.insul.TabIndex = 11;
+            this.insul.Tag = "False";
             this.insul.Text = "绝缘监测";
             this.insul.UseVisualStyleBackColor = true;
             // 

@@ -17,7 +17,7 @@ namespace SP
             // Node text must be at least 3 characters, and device nodes at least 14, or Substring
             // throws.
             String str = node.Text.Substring(0, 3);
-            if(str.Equals("COM"))
+            if(str.Equals("COM") || node.Text.StartsWith("/dev/"))
             {
                 comboBoxCOMName.Text = node.Text;
                 currentNodeIndex = node.Index;
@@ -116,7 +116,7 @@ namespace SP
                 // The read command is built after the slave address box is updated, so it targets
                 // the clicked device.
                 Byte[] buf = cmdFrameFine();
-                if(node.Parent.Text.Substring(0,3) == "COM")
+                if(node.Parent.Text.Substring(0,3) == "COM" || node.Parent.Text.StartsWith("/dev/"))
                 {
                     serialPort.Write(buf, 0, 8);
                 }
@@ -906,7 +906,7 @@ namespace SP
 
             return true;
         }
-        bool rBuf_crc_error(object sender)
+        bool rBuf_crc_error(object sender = null)
         {
             ushort crc_a, crc_d;
             // Frames shorter than 5 bytes cannot hold an address, a function code and a 2-byte

@@ -285,7 +285,7 @@ namespace SP
         /// <summary>
         /// Logs the receive buffer, limited to rNum bytes.
         /// </summary>
-        private void display_rBuf(Object sender)
+        private void display_rBuf(Object sender = null)
         {
             if (checkBoxDisplayPoll.Checked == false)
             {
@@ -444,6 +444,7 @@ namespace SP
         {
             seriaPortDispl(null, null);
             localHostIP(null, true);
+            portRefreReconne(null, null);
         }
 
         /// <summary>

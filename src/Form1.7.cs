@@ -247,11 +247,11 @@ namespace SP
                 return false;
             }
             // The node text prefix selects the transport: "SP" nodes route by their parent, "CO"
-            // means the serial port, and anything else goes to the network.
+            // or a "/dev/" port name means the serial port, and anything else goes to the network.
             string ss = rNd.Text.Substring(0, 2);
             if (ss.Equals("SP"))
             {
-                if (rNd.Parent.Text.Substring(0, 3).Equals("COM"))
+                if (rNd.Parent.Text.Substring(0, 3).Equals("COM") || rNd.Parent.Text.StartsWith("/dev/"))
                 {
                     try
                     {
@@ -269,7 +269,7 @@ namespace SP
                     tcpip_send(strs[2], td);
                 }
             }
-            else if (ss.Equals("CO"))
+            else if (ss.Equals("CO") || rNd.Text.StartsWith("/dev/"))
             {
                 if (serialPort.IsOpen)
                 {

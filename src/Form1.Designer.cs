@@ -877,7 +877,6 @@ namespace SP
             comboBoxDevList.Size = new System.Drawing.Size(92, 20);
             comboBoxDevList.TabIndex = 27;
             comboBoxDevList.Text = "1";
-            comboBoxDevList.SelectedIndexChanged += comboBoxDevList_SelectedIndexChanged;
             // 
             // labelDevNum
             // 

@@ -37,6 +37,7 @@ namespace SP {
         Thread threadNetFind; //网口查找
         int NetDevNum;
         enum eCmd {
+            Fine = 0, ReadTemp, ReadCurre, ReadEnerg, ReadConve, ReadFrequ, Set,
             eCmd_30 = 0x61,         //读取数据
             eCmd_31,                //设置波特率及协议
             eCmd_32,                //主读/轮询主机
@@ -478,7 +479,7 @@ namespace SP {
         private Label label82;
         #endregion
 
-        public Form1() {
+        private void initForm1() {
             InitializeComponent();
             initCOM();
             initComboBox();
@@ -1757,36 +1758,12 @@ namespace SP {
             }
         }
 
-        /// <summary>
-        /// Toggles the serial connection. Before closing it waits while polling runs, checking
-        /// every 200 ms for at most 1000 rounds, that is 200 s.
-        /// </summary>
-        private void buttonConneCOM_Click(object sender, EventArgs e) {               //各控件消息映射
-            if (serialPort.IsOpen) {
-                isConneDev = false;
-                stop_thread();                            // romove monitor
-                int j = 1000;
-                while (isPolling && j != 0)                     // 如果正在轮询则等待
-                { 
-                    Thread.Sleep(200); --j; 
-                }
-                if (colseCom()) // 如果关闭成功
-                    statuChange(true);                 // 改变按钮状态，以友好的方式关闭程序
-            } 
-            else {                                                   // 如果没打开，则打开串口
-                if (setCom() && openCom())
-                    statuChange(false);                              // 修改成功，则改变按钮状态
-            }
-            // This line runs on both branches, so isConneDev is false after every click, including
-            // a successful open.
-            isConneDev = false;
-        }
 
         /// <summary>
         /// Rescans the port names and selects the last one. If the port was open it reconnects. The
         /// order of attempts is the new selection, then lastPortNameIndex, then every port in turn.
         /// </summary>
-        private void buttonPortRefre_Click(object sender, EventArgs e) {             //与comboBoxCOMName_SelectedIndexChanged重复
+        private void portRefreReconne(object sender, EventArgs e) {             //与comboBoxCOMName_SelectedIndexChanged重复
             string str;
             //save history readings maybe useful later
             preConveData(ref curDevInfoLastn);
@@ -1796,6 +1773,7 @@ namespace SP {
             comboBoxCOMName.Items.AddRange(SerialPort.GetPortNames()); // 重新初始化COM名
             if (comboBoxCOMName.Items.Count >= 1)
                 comboBoxCOMName.SelectedIndex = comboBoxCOMName.Items.Count - 1;    //set flash option
+            if (serialPort.IsOpen) comboBoxCOMName.Text = serialPort.PortName; // 重连原来打开的串口
             try {
                 if (serialPort.IsOpen) {                             // 如果串口原来是打开的，则修改串口状态
                     isConneDev = false;
@@ -2363,60 +2341,9 @@ namespace SP {
                     }
                     break;
             }
-            // Only the serial path updates the tree here. The TCP/IP path leaves it for later
-            // because the order of the network-card display matters.
-            if(is_from_tcpip == false)treeViewOperate(); //for Net card, show order is important ,call it later
 
         }
 
-        /// <summary>
-        /// Manual IP hides the device settings and shows only the IP column. Auto IP shows them
-        /// with both columns. The two branches set column 1 to different widths (130 and 110).
-        /// </summary>
-        private void radioButtonManuaIP_CheckedChanged(object sender, EventArgs e) {
-            if (radioButtonManuaIP.Checked) {
-                textBoxDevName.Visible = false;
-                label68.Visible = false;
-                label69.Visible = false;
-                label70.Visible = false;
-                label71.Visible = false;
-                label72.Visible = false;
-                label73.Visible = false;
-                textBoxDevIP.Visible = false;
-                textBoxDevSubMask.Visible = false;
-                textBoxDevGateway.Visible = false;
-                textBoxDevDesti.Visible = false;
-                textBoxDevDestiPort.Visible = false;
-                textBoxDevLocalPort.Visible = false;
-                comboBoxProtoType.Visible = false;
-
-                //dataGridViewNetDev
-                dataGridViewNetDev.Columns[0].Visible = false;
-                dataGridViewNetDev.Columns[1].Visible = true;
-                dataGridViewNetDev.Columns[1].Width = 130;
-            }
-            if (radioButtonAutoIP.Checked) {
-                textBoxDevName.Visible = true;
-                label68.Visible = true;
-                label69.Visible = true;
-                label70.Visible = true;
-                label71.Visible = true;
-                label72.Visible = true;
-                label73.Visible = true;
-                textBoxDevIP.Visible = true;
-                textBoxDevSubMask.Visible = true;
-                textBoxDevGateway.Visible = true;
-                textBoxDevDesti.Visible = true;
-                textBoxDevDestiPort.Visible = true;
-                textBoxDevLocalPort.Visible = true;
-                comboBoxProtoType.Visible = true;
-
-                dataGridViewNetDev.Columns[0].Visible = true;
-                dataGridViewNetDev.Columns[0].Width = 70;
-                dataGridViewNetDev.Columns[1].Visible = true;
-                dataGridViewNetDev.Columns[1].Width = 110;
-            }
-        }
         
 
         /// <summary>
@@ -2496,8 +2423,6 @@ namespace SP {
             }
         }
         
-        private void comboBoxCOMRate_SelectedIndexChanged(object sender, EventArgs e) {
-        }
         
         /// <summary>
         /// A double-click clears the status log.
@@ -2554,44 +2479,7 @@ namespace SP {
             readData();
         }
 
-        /// <summary>
-        /// Enters calibration mode and shows the yellow banner. Only calibration types 0 and 1 send
-        /// anything: type 0 sends mode byte 2 and type 1 sends mode byte 3 after the eCmd_71 code.
-        /// Other types only change the flags.
-        /// </summary>
-        private void buttonInsulCalibEnabl_Click(object sender, EventArgs e) {
-            calibEnable = true;
-            labelInsulCalib.Visible = true;
-            labelInsulCalib.Text = "已进入校准模式";
-            labelInsulCalib.BackColor = Color.Yellow;
-            labelInsulCalib.ForeColor = Color.Red;
-            calibOn = true;
-            lastNum = comboBoxInsulCalibType.SelectedIndex;
-            // The frame is two bytes, command then mode, built here instead of taken from a preset
-            // array.
-            if (lastNum <= 1) {//直流绝缘电阻或交流绝缘电阻
-                issueData = new byte[2];
-                issueData[0] = (byte)eCmd.eCmd_71;
-                issueData[1] = (byte)(lastNum == 1 ? 3 : 2);
-                readData();
-            }
-        }
 
-        /// <summary>
-        /// Leaves calibration mode. Types 0 and 1 send mode bytes 0 and 1, the values that pair
-        /// with 2 and 3 in the enable handler. Other types only clear the flag.
-        /// </summary>
-        private void buttonInsulCalibDisab_Click(object sender, EventArgs e) {
-            calibEnable = false;
-            labelInsulCalib.Visible = false;
-            lastNum = comboBoxInsulCalibType.SelectedIndex;
-            if (lastNum <= 1) {//直流绝缘电阻或交流绝缘电阻
-                issueData = new byte[2];
-                issueData[0] = (byte)eCmd.eCmd_71;
-                issueData[1] = (byte)(lastNum == 1 ? 1 : 0);
-                readData();
-            }
-        }
         #endregion
 
         private void threephaseToolStripMenuItem_Click_1(object sender, EventArgs e)
