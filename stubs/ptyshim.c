@@ -1,0 +1,34 @@
+/*
+ * Stand-in helper, not part of SP: an LD_PRELOAD library that lets Mono's SerialPort open a
+ * pseudo-terminal (the socat pair the device stand-in sits on). A pty refuses the modem-control
+ * ioctls TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC; here they succeed, with no modem lines set.
+ * Build: gcc -shared -fPIC -o ptyshim.so ptyshim.c -ldl
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, ...);
+    va_list ap;
+    void *arg;
+    int r;
+
+    va_start(ap, request);
+    arg = va_arg(ap, void *);
+    va_end(ap);
+    if (!real_ioctl)
+        real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    r = real_ioctl(fd, request, arg);
+    if (r < 0 && (errno == ENOTTY || errno == EINVAL) &&
+        (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+        if (request == TIOCMGET && arg)
+            *(int *)arg = 0;
+        errno = 0;
+        return 0;
+    }
+    return r;
+}

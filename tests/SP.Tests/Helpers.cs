@@ -1,0 +1,94 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SP;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SP.Tests
+{
+    /// <summary>
+    /// The device stand-in of stubs/ on one end of a socat pseudo-terminal pair; SP opens the
+    /// other end, linked as /dev/ttySP&lt;n&gt; so that SerialPort.GetPortNames lists it.
+    /// </summary>
+    public sealed class Device : IDisposable
+    {
+        public readonly string Port;
+        readonly Process socat;
+        static int next;
+
+        public Device(string profile, string mode = "")
+        {
+            Port = "/dev/ttySP" + Interlocked.Increment(ref next);
+            string exe = Path.Combine(Root, "stubs/StandIn/bin/Debug/net48/StandIn.exe");
+            string prof = Path.Combine(Root, "stubs/profiles/" + profile);
+            socat = Process.Start(new ProcessStartInfo("socat",
+                "pty,link=" + Port + ",raw,echo=0 \"EXEC:mono " + exe + " " + prof + (mode == "" ? "" : " " + mode) + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 100 && !File.Exists(Port); i++) Thread.Sleep(50);
+            Thread.Sleep(500);
+        }
+
+        public void Dispose()
+        {
+            try { Process.Start("pkill", "-f " + Port.Substring(5)).WaitForExit(); socat.Kill(); } catch { }
+            socat.WaitForExit(2000);
+        }
+
+        public static string Root
+        {
+            get
+            {
+                string d = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(d, "SP.slnx"))) d = Path.GetDirectoryName(d);
+                return d;
+            }
+        }
+    }
+
+    static class F
+    {
+        const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        public static object Call(object f, string name, params object[] args)
+        {
+            Type t = f as Type ?? f.GetType();
+            return t.GetMethod(name, All).Invoke(f is Type ? null : f, args);
+        }
+        public static void Click(Form1 f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+        public static T Get<T>(Form1 f, string name) { return (T)typeof(Form1).GetField(name, All).GetValue(f); }
+        public static void Set(Form1 f, string name, object v) { typeof(Form1).GetField(name, All).SetValue(f, v); }
+        public static string Log(Form1 f) { return Get<RichTextBox>(f, "richTextBoxStatu").Text; }
+
+        /// <summary>
+        /// One poll-timer tick (sends the queued frame or the poll), then the receive timer
+        /// until the reply is decoded.
+        /// </summary>
+        public static void Tick(Form1 f)
+        {
+            Call(f, "timerPoll_Tick", null, EventArgs.Empty);
+            for (int i = 0; i < 12; i++)
+            {
+                Thread.Sleep(50);
+                Call(f, "timerUart_Tick", null, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Connects on the COM tab to the stand-in's port, as the user does: the port node,
+        /// then 连接设备, then polls until the device is detected.
+        /// </summary>
+        public static Form1 Connect(Device d)
+        {
+            Form1 f = new Form1();
+            f.CreateControl();
+            Get<ComboBox>(f, "comboBoxCOMName").Text = d.Port;
+            Click(f, "buttonConneCOM_Click");
+            for (int i = 0; i < 5 && Get<uint>(f, "device_id") == 0; i++) Tick(f);
+            return f;
+        }
+    }
+}
