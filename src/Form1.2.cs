@@ -29,7 +29,8 @@ namespace SP
         int PollInterval=1000;//ms
 
         //网络
-        IPEndPoint serverEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 1092);
+        // 查找地址取自配置文件 searchAddress, 默认广播 255.255.255.255
+        IPEndPoint serverEndPoint = new IPEndPoint(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["searchAddress"] ?? "255.255.255.255"), 1092);
         /// <summary>
         /// 21 blocks of 1024 bytes plus a 256-byte tail, 21760 bytes in all.
         /// </summary>
