@@ -20,6 +20,7 @@ namespace SP
         {            
             Byte[] receiClientBuf = new Byte[512];
             Socket socketServer = socketclientpara as Socket;
+            string remote = socketServer.RemoteEndPoint.ToString();   // 关闭后的 socket 不能再取地址
             isConneDev = true;
             device_id = 0;
             pollType = pollTypeE.pollTypeFine;
@@ -58,7 +59,7 @@ namespace SP
                 while(tnode != null)
                 {
                     string[] strs = tnode.Text.Split(',');
-                    if(socketServer.RemoteEndPoint.ToString().Equals(strs[2]))
+                    if(remote.Equals(strs[2]))
                     {
                         tnode.Remove();
                         break;

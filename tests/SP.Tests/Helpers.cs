@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,10 +25,9 @@ namespace SP.Tests
         public Device(string profile, string mode = "")
         {
             Port = "/dev/ttySP" + Interlocked.Increment(ref next);
-            string exe = Path.Combine(Root, "stubs/StandIn/bin/Debug/net48/StandIn.exe");
             string prof = Path.Combine(Root, "stubs/profiles/" + profile);
             socat = Process.Start(new ProcessStartInfo("socat",
-                "pty,link=" + Port + ",raw,echo=0 \"EXEC:mono " + exe + " " + prof + (mode == "" ? "" : " " + mode) + "\"") { UseShellExecute = false });
+                "pty,link=" + Port + ",raw,echo=0 \"EXEC:mono " + Exe + " " + prof + (mode == "" ? "" : " " + mode) + "\"") { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(Port); i++) Thread.Sleep(50);
             Thread.Sleep(500);
         }
@@ -37,6 +37,8 @@ namespace SP.Tests
             try { Process.Start("pkill", "-f " + Port.Substring(5)).WaitForExit(); socat.Kill(); } catch { }
             socat.WaitForExit(2000);
         }
+
+        public static string Exe { get { return Path.Combine(Root, "stubs/StandIn/bin/Debug/net48/StandIn.exe"); } }
 
         public static string Root
         {
@@ -89,6 +91,70 @@ namespace SP.Tests
             Click(f, "buttonConneCOM_Click");
             for (int i = 0; i < 5 && Get<uint>(f, "device_id") == 0; i++) Tick(f);
             return f;
+        }
+    }
+}
+
+namespace SP.Tests
+{
+    /// <summary>
+    /// The stand-in on a network transport (tcp-server, tcp-client or udp), on loopback.
+    /// </summary>
+    public sealed class NetDevice : IDisposable
+    {
+        readonly Process p;
+
+        public NetDevice(string profile, params string[] mode)
+        {
+            p = Process.Start(new ProcessStartInfo("mono", Device.Exe + " " + Path.Combine(Device.Root, "stubs/profiles/" + profile) + " " + string.Join(" ", mode)) { UseShellExecute = false });
+            Thread.Sleep(800);
+        }
+
+        public void Dispose()
+        {
+            p.Kill();
+            p.WaitForExit(2000);
+        }
+    }
+
+    static class N
+    {
+        /// <summary>
+        /// Picks the "LIP:" node and the protocol on the Net tab, fills the address and port, and
+        /// clicks the host link button; then polls, pumping the window's messages for the
+        /// receive threads, until the device is detected.
+        /// </summary>
+        public static TreeNode Link(Form1 f, string proto, string ip, int port)
+        {
+            IntPtr handle = f.Handle;
+            TreeView tree = F.Get<TreeView>(f, "treeView");
+            TreeNode lip = tree.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("LIP:"));
+            tree.SelectedNode = lip;
+            F.Call(f, "treeView_AfterSelect", tree, new TreeViewEventArgs(lip));
+            F.Get<ComboBox>(f, "comboBoxHostProtoType").Text = proto;
+            F.Get<ComboBox>(f, "comboBoxIP").Text = ip;
+            F.Get<TextBox>(f, "textBoxPort").Text = port.ToString();
+            F.Click(f, "buttonHostOpen_Click");
+            for (int i = 0; i < 60 && lip.Nodes.Count == 0; i++)
+            {
+                if (i % 10 == 0) F.Call(f, "timerPoll_Tick", null, EventArgs.Empty);
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+            return lip;
+        }
+
+        /// <summary>
+        /// The same button again closes the link; the receive threads end through Invoke.
+        /// </summary>
+        public static void Close(Form1 f)
+        {
+            F.Click(f, "buttonHostOpen_Click");
+            for (int i = 0; i < 20; i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
         }
     }
 }
