@@ -165,6 +165,8 @@ namespace SP
                 tabControl.TabPages[7].Tag = false;
                 tabControl.TabPages[6].Tag = false;
                 tabControl.TabPages[5].Tag = false;
+                tabControl.TabPages[9].Tag = false;
+                tabControl.TabPages[11].Tag = false;
                 tabControl.TabPages[10].Tag = true;
                 labelDevType.Text = "";
                 labelTempCha.Visible = false;
