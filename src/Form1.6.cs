@@ -393,6 +393,7 @@ namespace SP
                         };
                     }
                     Invoke(eventToInvoke);
+                    Invoke(new EventHandler(new g { bt = new f { br = this, rd = rd }, i = i }.bu));   // 刷新该行和设置面板
                     return false;
                 }
             }
@@ -404,6 +405,7 @@ namespace SP
             Invoke((EventHandler)(delegate {
                 richTextBoxStatu.Text += "发现新设备\r\n";
             }));
+            Invoke(new EventHandler(new f { br = this, rd = rd }.bs));   // 第一个设备的参数直接显示
             // The new record is stored before NetDevNum is raised, so newNetDevAdd can find it at
             // NetDevNum - 1.
             Buffer.BlockCopy(rd, 0, NetDevData, NetDevNum * 170, 170);
@@ -696,8 +698,8 @@ namespace SP
         }
 
         /// <summary>
-        /// The command goes out as a broadcast to port 1092, so a device set to an address on
-        /// another subnet still receives it. The reply arrives on the discovery thread.
+        /// The command goes out to the search address (by default the broadcast) on port 1092, so
+        /// a device set to an address on another subnet still receives it. The reply arrives on the discovery thread.
         /// </summary>
         private void buttonDevNetSet_Click(object sender, EventArgs e)
         {
@@ -711,7 +713,7 @@ namespace SP
             {
                
                 devSetti = NetDevData.Skip(selectNum * 170).Take(170).ToArray();
-                IPEndPoint sendPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 1092);
+                IPEndPoint sendPoint = serverEndPoint;   // 与搜索同一地址
                 byte[] tempdata;
                 tempdata = netDevSettiUpdat(devSetti);
                 udpClient.Send(tempdata, tempdata.Length, sendPoint);

@@ -145,6 +145,37 @@ namespace SP.Tests
         }
 
         /// <summary>
+        /// Pumps the window's messages until the condition holds or about 3 s have passed.
+        /// </summary>
+        public static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 60 && !done(); i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// 搜索设备 once, then waits for the replies.
+        /// </summary>
+        public static void Search(Form1 f, Func<bool> done)
+        {
+            f.Show();
+            F.Click(f, "buttonNetSearc_Click");
+            Pump(done);
+        }
+
+        /// <summary>
+        /// Closes the search socket, so its receive thread ends before the form goes.
+        /// </summary>
+        public static void EndSearch(Form1 f)
+        {
+            F.Get<System.Net.Sockets.UdpClient>(f, "udpClient").Close();
+            Pump(() => F.Log(f).Contains("搜索异常"));
+        }
+
+        /// <summary>
         /// The same button again closes the link; the receive threads end through Invoke.
         /// </summary>
         public static void Close(Form1 f)
