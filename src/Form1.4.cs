@@ -123,10 +123,11 @@ namespace SP
                     tType_last = tTypeE.tTypeNone;
                     if (rBuf[2] == 4)
                     {
-                        // These device types, and any type whose high nibble is 1, decode the
-                        // 4-byte output reply with aiOutpuDisplay. All others use the
+                        // These device types, and a generic family type with one output
+                        // (0x01xy with x = 1), decode the 4-byte output reply with
+                        // aiOutpuDisplay. All others, the temperature modules too, use the
                         // multi-temperature layout.
-                        if (devType == 0x1e || devType == 0x29 || devType == 0x1f || (devType & 0xf0) == 0x10 )
+                        if (devType == 0x1e || devType == 0x29 || devType == 0x1f || (devType > 0xff && (devType & 0xf0) == 0x10))
                             aiOutpuDisplay(rBuf);
                         else
                             multiTempOutpuDisplay(rBuf);

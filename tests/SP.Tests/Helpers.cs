@@ -61,6 +61,7 @@ namespace SP.Tests
             return t.GetMethod(name, All).Invoke(f is Type ? null : f, args);
         }
         public static void Click(Form1 f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+        public static void Tab(Form1 f, int page) { Get<TabControl>(f, "tabControl").SelectedIndex = page; }
         public static T Get<T>(Form1 f, string name) { return (T)typeof(Form1).GetField(name, All).GetValue(f); }
         public static void Set(Form1 f, string name, object v) { typeof(Form1).GetField(name, All).SetValue(f, v); }
         public static string Log(Form1 f) { return Get<RichTextBox>(f, "richTextBoxStatu").Text; }
@@ -86,7 +87,7 @@ namespace SP.Tests
         public static Form1 Connect(Device d)
         {
             Form1 f = new Form1();
-            f.CreateControl();
+            f.Show();
             Get<ComboBox>(f, "comboBoxCOMName").Text = d.Port;
             Click(f, "buttonConneCOM_Click");
             for (int i = 0; i < 5 && Get<uint>(f, "device_id") == 0; i++) Tick(f);
