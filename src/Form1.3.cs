@@ -786,21 +786,22 @@ namespace SP
 
             // This reads rBuf, not the dd argument, so the displayed values come from the shared
             // receive buffer whatever array is passed in.
-            u = (uint)u16_compo(rBuf[11], rBuf[12]);
+            u = (uint)u16_compo(rBuf[13], rBuf[14]);
             u <<= 16;
-            // Each 32-bit value is two big-endian 16-bit registers, high word first; e.g. bytes 00
-            // 01 86 A0 give 0x000186A0 = 100000.
-            u |= (uint)u16_compo(rBuf[13], rBuf[14]);
+            // Each 32-bit value is two big-endian 16-bit registers, low word first, as the
+            // measurement and buttonFrequRangeSet have it; e.g. bytes 86 A0 00 01 give
+            // 0x000186A0 = 100000.
+            u |= (uint)u16_compo(rBuf[11], rBuf[12]);
             textBoxFrequRangeUp.Text = u.ToString();
 
-            u = (uint)u16_compo(rBuf[15], rBuf[16]);
+            u = (uint)u16_compo(rBuf[17], rBuf[18]);
             u <<= 16;
-            u |= (uint)u16_compo(rBuf[17], rBuf[18]);
+            u |= (uint)u16_compo(rBuf[15], rBuf[16]);
             textBoxFrequRangeDown.Text = u.ToString();
 
-            u2 = (uint)u16_compo(rBuf[7], rBuf[8]);
+            u2 = (uint)u16_compo(rBuf[9], rBuf[10]);
             u2 <<= 16;
-            u2 |= (uint)u16_compo(rBuf[9], rBuf[10]);
+            u2 |= (uint)u16_compo(rBuf[7], rBuf[8]);
             labelFrequClockSoure.Text = "时钟：" + u2.ToString();
         }
         void devSetDisplay(Byte[] dd)
