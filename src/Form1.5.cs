@@ -562,7 +562,7 @@ namespace SP
         private void buttonMultiHostRead_Click(object sender, EventArgs e)
         {
             byte[] Rxb = new byte[serialPortMH.BytesToRead];
-            serialPortMH.Read(Rxb, 0, Rxb.Length);//清空过时数据
+            if (Rxb.Length > 0) serialPortMH.Read(Rxb, 0, Rxb.Length);//清空过时数据 (Mono 读 0 字节会一直等待)
             string str = "__mhr";
             serialPortMH.Write(str);
             timerUartMH.Enabled = true;
@@ -703,7 +703,7 @@ namespace SP
             }
             tBuf[j++] = (sys);
             byte[] Rxb = new byte[serialPortMH.BytesToRead];
-            serialPortMH.Read(Rxb, 0, Rxb.Length);//清空过时数据
+            if (Rxb.Length > 0) serialPortMH.Read(Rxb, 0, Rxb.Length);//清空过时数据 (Mono 读 0 字节会一直等待)
             serialPortMH.Write(tBuf, 0, j);
             timerUartMH.Enabled = true;
 
