@@ -34,8 +34,16 @@ namespace SP.Tests
 
         public void Dispose()
         {
-            try { Process.Start("pkill", "-f " + Port.Substring(5)).WaitForExit(); socat.Kill(); } catch { }
-            socat.WaitForExit(2000);
+            Stop(socat);
+        }
+
+        /// <summary>
+        /// SIGTERM, so that socat removes its link and ends the stand-in it started.
+        /// </summary>
+        public static void Stop(Process p)
+        {
+            Process.Start("kill", p.Id.ToString()).WaitForExit();
+            p.WaitForExit(2000);
         }
 
         public static string Exe { get { return Path.Combine(Root, "stubs/StandIn/bin/Debug/net48/StandIn.exe"); } }

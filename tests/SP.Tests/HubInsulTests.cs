@@ -102,8 +102,7 @@ namespace SP.Tests
             }
             finally
             {
-                socat.Kill();
-                socat.WaitForExit(2000);
+                Device.Stop(socat);
             }
         }
 
