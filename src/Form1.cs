@@ -1760,8 +1760,9 @@ namespace SP {
 
 
         /// <summary>
-        /// Rescans the port names and selects the last one. If the port was open it reconnects. The
-        /// order of attempts is the new selection, then lastPortNameIndex, then every port in turn.
+        /// Rescans the port names and selects the last one, or the open port. If the port was open
+        /// it reconnects. The order of attempts is the new selection, then lastPortNameIndex, then
+        /// every port in turn.
         /// </summary>
         private void portRefreReconne(object sender, EventArgs e) {             //与comboBoxCOMName_SelectedIndexChanged重复
             string str;

@@ -185,6 +185,18 @@ namespace SP.Tests
         }
 
         /// <summary>
+        /// One temperature read over the link: 读取温度, one poll, the reply, 停止读取.
+        /// </summary>
+        public static string ReadTemp(Form1 f)
+        {
+            F.Click(f, "buttonReadTemp_Click");
+            F.Call(f, "timerPoll_Tick", null, EventArgs.Empty);
+            Pump(() => F.Get<Label>(f, "labelTemp").Text == "25.3℃");
+            F.Click(f, "buttonReadTemp_Click");
+            return F.Get<Label>(f, "labelTemp").Text;
+        }
+
+        /// <summary>
         /// The same button again closes the link; the receive threads end through Invoke.
         /// </summary>
         public static void Close(Form1 f)

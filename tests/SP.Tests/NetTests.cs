@@ -9,33 +9,35 @@ namespace SP.Tests
     public class NetTests
     {
         [Fact]
-        public void DetectsOverUdp()
+        public void DetectsAndReadsOverUdp()
         {
             using (new NetDevice("temp10.txt", "udp", "15021"))
             using (Form1 f = new Form1())
             {
                 TreeNode lip = N.Link(f, "UDP", "127.0.0.1", 15021);
                 Assert.Equal("SP016:12345678,1,127.0.0.1:15021", lip.Nodes[0].Text);
+                Assert.Equal("25.3℃", N.ReadTemp(f));
                 N.Close(f);
                 Assert.Empty(lip.Nodes);
             }
         }
 
         [Fact]
-        public void DetectsAsTcpClient()
+        public void DetectsAndReadsAsTcpClient()
         {
             using (new NetDevice("temp10.txt", "tcp-server", "15022"))
             using (Form1 f = new Form1())
             {
                 TreeNode lip = N.Link(f, "TCP_Client", "127.0.0.1", 15022);
                 Assert.Equal("SP016:12345678,1,127.0.0.1:15022", lip.Nodes[0].Text);
+                Assert.Equal("25.3℃", N.ReadTemp(f));
                 N.Close(f);
                 Assert.Empty(lip.Nodes);
             }
         }
 
         [Fact]
-        public void DetectsAsTcpServer()
+        public void DetectsAndReadsAsTcpServer()
         {
             using (Form1 f = new Form1())
             {
@@ -46,6 +48,7 @@ namespace SP.Tests
                 {
                     TreeNode lip = N.Link(f, "TCP_Server", ip, 15023);
                     Assert.StartsWith("SP016:12345678,1," + ip + ":", lip.Nodes[0].Text);
+                    Assert.Equal("25.3℃", N.ReadTemp(f));
                     F.Click(f, "label75_Click");
                     Assert.Contains(lip.Nodes[0].Text + "\r\n", F.Log(f));
                     N.Close(f);
