@@ -1,7 +1,8 @@
 /*
  * Stand-in helper, not part of SP: an LD_PRELOAD library that lets Mono's SerialPort open a
  * pseudo-terminal (the socat pair the device stand-in sits on). A pty refuses the modem-control
- * ioctls TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC; here they succeed, with no modem lines set.
+ * ioctls TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC; here they succeed, with no modem lines set. A pty
+ * may also refuse a parity setting (EINVAL); the other settings are then applied without it.
  * Build: gcc -shared -fPIC -o ptyshim.so ptyshim.c -ldl
  */
 #define _GNU_SOURCE
@@ -9,6 +10,7 @@
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
+#include <termios.h>
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -29,6 +31,23 @@ int ioctl(int fd, unsigned long request, ...)
             *(int *)arg = 0;
         errno = 0;
         return 0;
+    }
+    return r;
+}
+
+int tcsetattr(int fd, int act, const struct termios *t)
+{
+    static int (*real_tcsetattr)(int, int, const struct termios *);
+    struct termios noparity;
+    int r;
+
+    if (!real_tcsetattr)
+        real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
+    r = real_tcsetattr(fd, act, t);
+    if (r < 0 && errno == EINVAL && (t->c_cflag & PARENB)) {
+        noparity = *t;
+        noparity.c_cflag &= ~(PARENB | PARODD);
+        r = real_tcsetattr(fd, act, &noparity);
     }
     return r;
 }

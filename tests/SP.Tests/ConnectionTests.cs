@@ -79,9 +79,11 @@ namespace SP.Tests
             {
                 SerialPort port = F.Get<SerialPort>(f, "serialPort");
                 F.Get<ComboBox>(f, "comboBoxCOMRate").SelectedItem = "19200";
+                F.Get<ComboBox>(f, "comboBoxParity").SelectedItem = "EVEN";
                 F.Get<ComboBox>(f, "comboBoxStopBit").SelectedItem = "2bit";
                 Assert.True(port.IsOpen);
                 Assert.Equal(19200, port.BaudRate);
+                Assert.Equal(Parity.Even, port.Parity);
                 Assert.Equal(StopBits.Two, port.StopBits);
             }
         }
