@@ -36,10 +36,7 @@ namespace SP.Tests
         {
             using (Form1 f = new Form1())
             {
-                byte[] rBuf = F.Get<byte[]>(f, "rBuf");
-                new byte[] { 0x01, 0x03, 0x02, 0x00, 0x10, 0x00, 0x00 }.CopyTo(rBuf, 0);
-                F.Set(f, "rNum", 7);
-                F.Call(f, "timerUart_Tick", null, EventArgs.Empty);
+                F.Receive(f, new byte[] { 0x01, 0x03, 0x02, 0x00, 0x10, 0x00, 0x00 }, false);
                 Assert.Contains("收到错误数据", F.Log(f));
             }
         }

@@ -8,7 +8,6 @@ namespace SP.Tests
 {
     public class EnergyTests
     {
-        static string Text(Form1 f, string name) { return F.Get<Control>(f, name).Text; }
         static void Type(Form1 f, string name, string text) { F.Get<Control>(f, name).Text = text; }
 
         [Fact]
@@ -19,9 +18,9 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonFrequReadStart_Click");
                 F.Tick(f);
-                Assert.Equal(new[] { "100000", "50.0", "100.0" }, new[] { "textBoxFrequ", "textBoxDuty", "textBoxRangeRatio" }.Select(n => Text(f, n)));
+                Assert.Equal(new[] { "100000", "50.0", "100.0" }, new[] { "textBoxFrequ", "textBoxDuty", "textBoxRangeRatio" }.Select(n => F.Text(f, n)));
                 F.Click(f, "buttonFrequReadStart_Click");
-                Assert.Equal("开始读取", Text(f, "buttonFrequReadStart"));
+                Assert.Equal("开始读取", F.Text(f, "buttonFrequReadStart"));
             }
         }
 
@@ -46,16 +45,16 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonFrequRangeRead_Click");
                 F.Tick(f);
-                Assert.Equal("100000", Text(f, "textBoxFrequRangeUp"));
-                Assert.Equal("时钟：1000000", Text(f, "labelFrequClockSoure"));
+                Assert.Equal("100000", F.Text(f, "textBoxFrequRangeUp"));
+                Assert.Equal("时钟：1000000", F.Text(f, "labelFrequClockSoure"));
                 Type(f, "textBoxFrequRangeUp", "60");
                 Type(f, "textBoxFrequRangeDown", "70000");
                 F.Click(f, "buttonFrequRangeSet_Click");
                 F.Tick(f);
                 F.Click(f, "buttonFrequRangeRead_Click");
                 F.Tick(f);
-                Assert.Equal("60", Text(f, "textBoxFrequRangeUp"));
-                Assert.Equal("70000", Text(f, "textBoxFrequRangeDown"));
+                Assert.Equal("60", F.Text(f, "textBoxFrequRangeUp"));
+                Assert.Equal("70000", F.Text(f, "textBoxFrequRangeDown"));
             }
         }
 
@@ -68,9 +67,9 @@ namespace SP.Tests
                 F.Click(f, "buttonEnergRead_Click");
                 F.Tick(f);
                 Assert.Equal(new[] { "220.00", "5.00", "11000", "200", "11018", "50.0", "123.45" },
-                    new[] { "textBoxEnergVolta", "textBoxEnergCurre", "textBoxEnergP", "textBoxEnergPQ", "textBoxEnergPS", "textBoxEnergFrequ", "textBoxEnergE" }.Select(n => Text(f, n)));
+                    new[] { "textBoxEnergVolta", "textBoxEnergCurre", "textBoxEnergP", "textBoxEnergPQ", "textBoxEnergPS", "textBoxEnergFrequ", "textBoxEnergE" }.Select(n => F.Text(f, n)));
                 F.Click(f, "buttonEnergRead_Click");
-                Assert.Equal("测量值读取", Text(f, "buttonEnergRead"));
+                Assert.Equal("测量值读取", F.Text(f, "buttonEnergRead"));
             }
         }
 
@@ -84,7 +83,7 @@ namespace SP.Tests
                 Type(f, "textBoxEnergRangeDown", "-500");
                 F.Get<ComboBox>(f, "comboBoxEnergRangeType").SelectedIndex = 1;
                 F.Get<ComboBox>(f, "comboBoxEnergOutpuType").SelectedIndex = 2;
-                Assert.Equal("量程上限(A)", Text(f, "labelEnergRangeUp"));
+                Assert.Equal("量程上限(A)", F.Text(f, "labelEnergRangeUp"));
                 F.Call(f, "buttonEnergRangeSet_Click", F.Get<Button>(f, "buttonEnergRangeSet"), EventArgs.Empty);
                 F.Tick(f);
                 Assert.Contains("设置成功", F.Log(f));
@@ -92,11 +91,11 @@ namespace SP.Tests
                 F.Get<ComboBox>(f, "comboBoxEnergOutpuType").SelectedIndex = 0;
                 F.Click(f, "buttonEnergRangeRead_Click");
                 F.Tick(f);
-                Assert.Equal("-70000", Text(f, "textBoxEnergRangeUp"));
-                Assert.Equal("-500", Text(f, "textBoxEnergRangeDown"));
+                Assert.Equal("-70000", F.Text(f, "textBoxEnergRangeUp"));
+                Assert.Equal("-500", F.Text(f, "textBoxEnergRangeDown"));
                 Assert.Equal(1, F.Get<ComboBox>(f, "comboBoxEnergRangeType").SelectedIndex);
                 Assert.Equal(2, F.Get<ComboBox>(f, "comboBoxEnergOutpuType").SelectedIndex);
-                Assert.Equal("校准1V", Text(f, "buttonEnergOutpuCalibLow"));
+                Assert.Equal("校准1V", F.Text(f, "buttonEnergOutpuCalibLow"));
             }
         }
 
@@ -151,7 +150,7 @@ namespace SP.Tests
                 Assert.Equal("240.0", Convert.ToString(g.Rows[7].Cells[3].Value));
                 Assert.Equal("11018", Convert.ToString(g.Rows[4].Cells[4].Value));
                 F.Click(f, "buttonThreePhaseRead_Click");
-                Assert.Equal("电量读取", Text(f, "buttonThreePhaseRead"));
+                Assert.Equal("电量读取", F.Text(f, "buttonThreePhaseRead"));
             }
         }
 
@@ -168,7 +167,7 @@ namespace SP.Tests
                 Type(f, "textBoxEnergTPRangeUp", "");
                 F.Click(f, "buttonEnergTPRangeRead_Click");
                 F.Tick(f);
-                Assert.Equal("380", Text(f, "textBoxEnergTPRangeUp"));
+                Assert.Equal("380", F.Text(f, "textBoxEnergTPRangeUp"));
                 F.Click(f, "labelEnergTPOutpu_Click");
                 Assert.True(F.Get<Button>(f, "buttonEnergTPOutpuCalibHig").Enabled);
             }

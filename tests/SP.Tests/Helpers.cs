@@ -72,6 +72,24 @@ namespace SP.Tests
         public static void Tab(Form1 f, int page) { Get<TabControl>(f, "tabControl").SelectedIndex = page; }
         public static T Get<T>(Form1 f, string name) { return (T)typeof(Form1).GetField(name, All).GetValue(f); }
         public static void Set(Form1 f, string name, object v) { typeof(Form1).GetField(name, All).SetValue(f, v); }
+        public static string Text(Form1 f, string name) { return Get<Control>(f, name).Text; }
+
+        /// <summary>
+        /// Puts a reply into the receive buffer as the port would and runs the receive timer.
+        /// withCrc appends the frame's CRC-16/MODBUS over the body, low byte first.
+        /// </summary>
+        public static void Receive(Form1 f, byte[] frame, bool withCrc)
+        {
+            if (withCrc)
+            {
+                ushort crc = (ushort)Call(typeof(Form1).Assembly.GetType("SP.ModbusCrc16"), "Compute", (object)frame);
+                frame = frame.Concat(new[] { (byte)crc, (byte)(crc >> 8) }).ToArray();
+            }
+            frame.CopyTo(Get<byte[]>(f, "rBuf"), 0);
+            Set(f, "rNum", frame.Length);
+            Call(f, "timerUart_Tick", null, EventArgs.Empty);
+        }
+
         public static string Log(Form1 f) { return Get<RichTextBox>(f, "richTextBoxStatu").Text; }
 
         /// <summary>

@@ -12,7 +12,6 @@ namespace SP.Tests
 {
     public class HubInsulTests
     {
-        static string Text(Form1 f, string name) { return F.Get<Control>(f, name).Text; }
 
         static Form1 OpenHub(string port)
         {
@@ -61,10 +60,10 @@ namespace SP.Tests
                 F.Click(f, "buttonMultiHostRead_Click");
                 HubReply(f);
                 Assert.Contains("读取成功", F.Log(f));
-                Assert.Equal("二主一从", Text(f, "labelMultiHost"));
+                Assert.Equal("二主一从", F.Text(f, "labelMultiHost"));
                 Assert.Equal(3, F.Get<ComboBox>(f, "comboBoxNode1Rate").SelectedIndex);
                 Assert.Equal(2, F.Get<ComboBox>(f, "comboBoxNode1Stop").SelectedIndex);
-                Assert.Equal("7bit", Text(f, "comboBoxNode1DataBit"));
+                Assert.Equal("7bit", F.Text(f, "comboBoxNode1DataBit"));
                 Assert.Equal(1, F.Get<ComboBox>(f, "comboBoxNode2Parity").SelectedIndex);
                 Assert.Equal(500, F.Get<NumericUpDown>(f, "numericUpDownCentrOverTime").Value);
                 Assert.False(F.Get<ComboBox>(f, "comboBoxNode6Rate").Enabled);
@@ -74,7 +73,7 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonMultiHostRead_Click");
                 HubReply(f);
-                Assert.Equal("六主一从", Text(f, "labelMultiHost"));
+                Assert.Equal("六主一从", F.Text(f, "labelMultiHost"));
                 Assert.Equal(2, F.Get<ComboBox>(f, "comboBoxNode6Rate").SelectedIndex);
                 Assert.Equal(1, F.Get<ComboBox>(f, "comboBoxNode6Stop").SelectedIndex);
                 Assert.Equal(1000, F.Get<NumericUpDown>(f, "numericUpDownCentrOverTime").Value);
@@ -140,12 +139,12 @@ namespace SP.Tests
                 Assert.Equal(11, F.Get<TabControl>(f, "tabControl").SelectedIndex);
                 F.Click(f, "buttonInsulRead_Click");
                 F.Tick(f);
-                Assert.Equal(new[] { "1000.0", "2000.0", "220.0" }, new[] { "textBoxInsulRp", "textBoxInsulRn", "textBoxInsulDC" }.Select(n => Text(f, n)));
-                Assert.Equal(new[] { "未报警", "发生报警", "无输入" }, new[] { "labelInsulAlarmRp", "labelInsulAlarmRn", "labelInsulAlarmDC" }.Select(n => Text(f, n)));
+                Assert.Equal(new[] { "1000.0", "2000.0", "220.0" }, new[] { "textBoxInsulRp", "textBoxInsulRn", "textBoxInsulDC" }.Select(n => F.Text(f, n)));
+                Assert.Equal(new[] { "未报警", "发生报警", "无输入" }, new[] { "labelInsulAlarmRp", "labelInsulAlarmRn", "labelInsulAlarmDC" }.Select(n => F.Text(f, n)));
                 F.Call(f, "buttonCommoStop_Click", F.Get<Button>(f, "buttonInsulStop"), EventArgs.Empty);
                 F.Get<TextBox>(f, "textBoxInsulRp").Text = "";
                 F.Tick(f);
-                Assert.Equal("", Text(f, "textBoxInsulRp"));
+                Assert.Equal("", F.Text(f, "textBoxInsulRp"));
             }
         }
 
@@ -157,8 +156,8 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonInsulAlarmRead_Click");
                 F.Tick(f);
-                Assert.Equal("500.0", Text(f, "textBoxInsulAlarmR"));
-                Assert.Equal("100.0", Text(f, "textBoxInsulAlarmDC"));
+                Assert.Equal("500.0", F.Text(f, "textBoxInsulAlarmR"));
+                Assert.Equal("100.0", F.Text(f, "textBoxInsulAlarmDC"));
                 F.Get<TextBox>(f, "textBoxInsulAlarmR").Text = "1234.5";
                 F.Get<TextBox>(f, "textBoxInsulAlarmDC").Text = "36.5";
                 F.Click(f, "buttonInsulAlarmWrite_Click");
@@ -167,8 +166,8 @@ namespace SP.Tests
                 F.Get<TextBox>(f, "textBoxInsulAlarmR").Text = "";
                 F.Click(f, "buttonInsulAlarmRead_Click");
                 F.Tick(f);
-                Assert.Equal("1234.5", Text(f, "textBoxInsulAlarmR"));
-                Assert.Equal("36.5", Text(f, "textBoxInsulAlarmDC"));
+                Assert.Equal("1234.5", F.Text(f, "textBoxInsulAlarmR"));
+                Assert.Equal("36.5", F.Text(f, "textBoxInsulAlarmDC"));
             }
         }
 
@@ -194,8 +193,8 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonInsulResisRead_Click");
                 F.Tick(f);
-                Assert.Equal("65602536", Text(f, "textBoxInsulDividRP"));
-                Assert.Equal("1004", Text(f, "textBoxInsulSamplRP"));
+                Assert.Equal("65602536", F.Text(f, "textBoxInsulDividRP"));
+                Assert.Equal("1004", F.Text(f, "textBoxInsulSamplRP"));
                 F.Get<TextBox>(f, "textBoxInsulDividRP").Text = "2000000";
                 F.Get<TextBox>(f, "textBoxInsulSamplRN").Text = "4700";
                 F.Get<TextBox>(f, "textBoxInsulStabiRN").Text = "100000";
@@ -205,9 +204,9 @@ namespace SP.Tests
                 F.Get<TextBox>(f, "textBoxInsulDividRP").Text = "";
                 F.Click(f, "buttonInsulResisRead_Click");
                 F.Tick(f);
-                Assert.Equal("2000000", Text(f, "textBoxInsulDividRP"));
-                Assert.Equal("4700", Text(f, "textBoxInsulSamplRN"));
-                Assert.Equal("100000", Text(f, "textBoxInsulStabiRN"));
+                Assert.Equal("2000000", F.Text(f, "textBoxInsulDividRP"));
+                Assert.Equal("4700", F.Text(f, "textBoxInsulSamplRN"));
+                Assert.Equal("100000", F.Text(f, "textBoxInsulStabiRN"));
             }
         }
 

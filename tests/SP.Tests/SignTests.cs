@@ -229,15 +229,11 @@ namespace SP.Tests
             {
                 F.Set(f, "pollType", Enum.Parse(typeof(Form1).GetNestedType("pollTypeE", System.Reflection.BindingFlags.NonPublic), "pollTypeConveRead"));
                 Conve(f).Rows[7].Cells[1].Value = "自定义";
-                byte[] reply = new byte[71];
+                byte[] reply = new byte[69];
                 reply[0] = 1; reply[1] = 3; reply[2] = 66;
                 reply[3] = 0x04; reply[4] = 0xD2;     // 1234
                 reply[5] = 0x04; reply[6] = 0xD2;
-                ushort crc = (ushort)F.Call(typeof(Form1).Assembly.GetType("SP.ModbusCrc16"), "Compute", (object)reply.Take(69).ToArray());
-                reply[69] = (byte)crc; reply[70] = (byte)(crc >> 8);
-                reply.CopyTo(F.Get<byte[]>(f, "rBuf"), 0);
-                F.Set(f, "rNum", 71);
-                F.Call(f, "timerUart_Tick", null, EventArgs.Empty);
+                F.Receive(f, reply, true);
                 Assert.Equal("123.4", Cell(Conve(f), 1, 1));
                 Assert.Equal("1.234", Cell(Conve(f), 1, 2));
             }

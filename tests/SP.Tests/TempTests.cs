@@ -8,7 +8,6 @@ namespace SP.Tests
 {
     public class TempTests
     {
-        static string Text(Form1 f, string name) { return F.Get<Control>(f, name).Text; }
         static string Grid(Form1 f, int row, int col) { return Convert.ToString(F.Get<DataGridView>(f, "dataGridViewMultiTempe").Rows[row].Cells[col].Value); }
 
         [Fact]
@@ -20,12 +19,12 @@ namespace SP.Tests
                 F.Tab(f, 2);
                 F.Click(f, "buttonReadTemp_Click");
                 F.Tick(f);
-                Assert.Equal("25.3℃", Text(f, "labelTemp"));
-                Assert.Equal("传感状态1：正常", Text(f, "labelSenseStatu"));
-                Assert.Equal("传感状态2：断开", Text(f, "labelSenseStatu2"));
-                Assert.Equal("冷端温度：22.1℃", Text(f, "labelDeviceTemp"));
+                Assert.Equal("25.3℃", F.Text(f, "labelTemp"));
+                Assert.Equal("传感状态1：正常", F.Text(f, "labelSenseStatu"));
+                Assert.Equal("传感状态2：断开", F.Text(f, "labelSenseStatu2"));
+                Assert.Equal("冷端温度：22.1℃", F.Text(f, "labelDeviceTemp"));
                 F.Click(f, "buttonReadTemp_Click");
-                Assert.Equal("读取温度", Text(f, "buttonReadTemp"));
+                Assert.Equal("读取温度", F.Text(f, "buttonReadTemp"));
             }
         }
 
@@ -38,10 +37,10 @@ namespace SP.Tests
                 F.Get<ComboBox>(f, "comboBoxTempCha").Text = "2";
                 F.Click(f, "buttonTempDeviceRead_Click");
                 F.Tick(f);
-                Assert.Equal("-50", Text(f, "textBoxTempDevLimitDown"));
-                Assert.Equal("600", Text(f, "textBoxTempDevLimitUp"));
-                Assert.Equal("-0.5", Text(f, "textBoxTempDevOffset"));
-                Assert.Equal("2", Text(f, "textBoxTempDevDamping"));
+                Assert.Equal("-50", F.Text(f, "textBoxTempDevLimitDown"));
+                Assert.Equal("600", F.Text(f, "textBoxTempDevLimitUp"));
+                Assert.Equal("-0.5", F.Text(f, "textBoxTempDevOffset"));
+                Assert.Equal("2", F.Text(f, "textBoxTempDevDamping"));
                 Assert.Equal(8, F.Get<ComboBox>(f, "comboBoxTempSenserType").SelectedIndex);
                 Assert.Equal(2, F.Get<ComboBox>(f, "comboBoxWireLine").SelectedIndex);
                 F.Get<TextBox>(f, "textBoxTempDevOffset").Text = "1.5";
@@ -51,11 +50,11 @@ namespace SP.Tests
                 F.Get<TextBox>(f, "textBoxTempDevOffset").Text = "";
                 F.Click(f, "buttonTempDeviceRead_Click");
                 F.Tick(f);
-                Assert.Equal("1.5", Text(f, "textBoxTempDevOffset"));
+                Assert.Equal("1.5", F.Text(f, "textBoxTempDevOffset"));
                 F.Get<ComboBox>(f, "comboBoxTempCha").Text = "1";
                 F.Click(f, "buttonTempDeviceRead_Click");
                 F.Tick(f);
-                Assert.Equal("0.5", Text(f, "textBoxTempDevOffset"));
+                Assert.Equal("0.5", F.Text(f, "textBoxTempDevOffset"));
             }
         }
 
@@ -84,7 +83,7 @@ namespace SP.Tests
                 F.Tab(f, 2);
                 F.Get<ComboBox>(f, "comboBoxTempSenserType").SelectedIndex = 8;
                 F.Click(f, "labelTempSenser_Click");
-                Assert.Equal("1.校准100Ω", Text(f, "buttonReadTemp"));
+                Assert.Equal("1.校准100Ω", F.Text(f, "buttonReadTemp"));
                 F.Click(f, "buttonReadTemp_Click");
                 F.Tick(f);
                 Assert.Contains("__roc:100#", F.Log(f));
@@ -92,10 +91,10 @@ namespace SP.Tests
                 F.Tick(f);
                 Assert.Contains("__roc:390#", F.Log(f));
                 F.Click(f, "labelTempSenser_Click");
-                Assert.Equal("读取温度", Text(f, "buttonReadTemp"));
+                Assert.Equal("读取温度", F.Text(f, "buttonReadTemp"));
                 F.Get<ComboBox>(f, "comboBoxTempSenserType").SelectedIndex = 3;
                 F.Click(f, "label35_Click");
-                Assert.Equal("1.校准0mV", Text(f, "buttonCalibS1"));
+                Assert.Equal("1.校准0mV", F.Text(f, "buttonCalibS1"));
                 F.Click(f, "buttonCalibS1_Click");
                 F.Tick(f);
                 Assert.Contains("__vcc:0", F.Log(f));
@@ -222,7 +221,7 @@ namespace SP.Tests
                 Assert.Contains("恢复出厂成功", F.Log(f));
                 F.Click(f, "buttonTempDeviceRead_Click");
                 F.Tick(f);
-                Assert.Equal("0.5", Text(f, "textBoxTempDevOffset"));
+                Assert.Equal("0.5", F.Text(f, "textBoxTempDevOffset"));
             }
         }
 
@@ -233,20 +232,15 @@ namespace SP.Tests
             {
                 F.Set(f, "pollType", Enum.Parse(typeof(Form1).GetNestedType("pollTypeE", System.Reflection.BindingFlags.NonPublic), "pollTypeTempRead"));
                 F.Get<DataGridView>(f, "dataGridViewMultiTempe").Rows[4].Cells[1].Value = "K型";
-                byte[] r = F.Get<byte[]>(f, "rBuf");
-                byte[] reply = new byte[53];
+                byte[] reply = new byte[51];
                 reply[0] = 1; reply[1] = 3; reply[2] = 48;
                 reply[3] = 0xFF; reply[4] = 0x85;         // -12.3
                 reply[14] = 2;                            // ch2 接错
                 reply[19] = 0x00; reply[20] = 0xFA;       // 25.0
-                ushort crc = (ushort)F.Call(typeof(Form1).Assembly.GetType("SP.ModbusCrc16"), "Compute", (object)reply.Take(51).ToArray());
-                reply[51] = (byte)crc; reply[52] = (byte)(crc >> 8);
-                reply.CopyTo(r, 0);
-                F.Set(f, "rNum", 53);
-                F.Call(f, "timerUart_Tick", null, EventArgs.Empty);
-                Assert.Equal("-12.3℃", Text(f, "labelTemp"));
-                Assert.Equal("传感状态2：接错", Text(f, "labelSenseStatu2"));
-                Assert.Equal("冷端温度：25.0℃", Text(f, "labelDeviceTemp"));
+                F.Receive(f, reply, true);
+                Assert.Equal("-12.3℃", F.Text(f, "labelTemp"));
+                Assert.Equal("传感状态2：接错", F.Text(f, "labelSenseStatu2"));
+                Assert.Equal("冷端温度：25.0℃", F.Text(f, "labelDeviceTemp"));
             }
         }
     }
