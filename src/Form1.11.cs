@@ -367,7 +367,7 @@ namespace SP
             this.textBoxDevLocalPort.Name = "textBoxDevLocalPort";
             this.textBoxDevLocalPort.Size = new System.Drawing.Size(43, 21);
             this.textBoxDevLocalPort.TabIndex = 19;
-            this.textBoxDevLocalPort.Text = "65556";
+            this.textBoxDevLocalPort.Text = "5000";
             // 
             // label73
             // 
@@ -451,7 +451,7 @@ namespace SP
             this.textBoxDevSubMask.Name = "textBoxDevSubMask";
             this.textBoxDevSubMask.Size = new System.Drawing.Size(142, 21);
             this.textBoxDevSubMask.TabIndex = 11;
-            this.textBoxDevSubMask.Text = "192.168.100.200";
+            this.textBoxDevSubMask.Text = "255.255.255.0";
             // 
             // textBoxDevGateway
             // 

@@ -80,7 +80,13 @@ namespace SP
         private void relaySendCMD(byte[] cmd)
         {
             int n = cmd.Length;
-            cmd[0] = (byte)Convert.ToInt32(textBoxSlaveAdd.Text);
+            int slaveAdd;
+            if (!int.TryParse(textBoxSlaveAdd.Text, out slaveAdd))
+            {
+                displayMsg("设备地址错误");
+                return;
+            }
+            cmd[0] = (byte)slaveAdd;
             byte[] cSum = ModbusCrc16.ComputeBytes(cmd.Skip(0).Take(n - 2).ToArray());
             cmd[n - 2] = cSum[0];
             cmd[n - 1] = cSum[1];

@@ -279,7 +279,8 @@ namespace SP
 
             // Each item is drawn 3 pixels below the top of its bounds. The brush comes from this
             // combo box alone, whatever sender raised the event.
-            e.Graphics.DrawString(comboBoxTempSenserType.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds.X, e.Bounds.Y + 3);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(comboBoxTempSenserType.Items[e.Index].ToString(), e.Font, brush, e.Bounds.X, e.Bounds.Y + 3);
         }
         private void ComboBox_DrawItemEnerg(object sender, DrawItemEventArgs e)
         {
@@ -290,7 +291,8 @@ namespace SP
             e.DrawBackground();
             e.DrawFocusRectangle();
 
-            e.Graphics.DrawString(comboBoxEnergRangeType.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds.X, e.Bounds.Y + 3);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(comboBoxEnergRangeType.Items[e.Index].ToString(), e.Font, brush, e.Bounds.X, e.Bounds.Y + 3);
         }
         void seriaPortDispl(object sender, EventArgs e)
         {   
@@ -324,12 +326,11 @@ namespace SP
                        .Where(nic => nic.OperationalStatus == OperationalStatus.Up && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback)
                        .ToArray();
 
+            // The list is cleared once, so comboBoxLocalIP holds the addresses of every adapter,
+            // as the tree and comboBoxIP do.
+            comboBoxLocalIP.Items.Clear();
             for (int i = 0; i < adapters.Length; i++)
             {
-                // The list is cleared for every adapter, so after the loop comboBoxLocalIP holds
-                // only the addresses of the last adapter, while the tree and comboBoxIP keep the
-                // addresses of all of them.
-                comboBoxLocalIP.Items.Clear();
                 foreach (UnicastIPAddressInformation ip in adapters[i].GetIPProperties().UnicastAddresses)
                 {
                     if (ip.Address.AddressFamily == AddressFamily.InterNetwork)

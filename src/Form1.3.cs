@@ -182,6 +182,11 @@ namespace SP
                 if (comboBoxCOMRate.Text != null)
                 {
                     serialPort.PortName = comboBoxCOMName.Text;
+                    if (decim_strin_to_uint(comboBoxCOMRate.Text) <= 0)
+                    {
+                        richTextBoxStatu.Text += "串口打开错误\r\n";
+                        return;
+                    }
                     serialPort.BaudRate = decim_strin_to_uint(comboBoxCOMRate.Text);
                     if (comboBoxParity.Text == "ODD")
                     {
@@ -213,8 +218,9 @@ namespace SP
                     // Recorded before Open so the failure path can clear the right node.
                     lastPortNameIndex = comboBoxCOMName.SelectedIndex;
                     timerUart.Enabled = false;
-                    UartReceiInterval = Convert.ToInt32(textBoxReceiInterval.Text);
-                    // Receive intervals outside 10..2000 ms fall back to 100 ms.
+                    int.TryParse(textBoxReceiInterval.Text, out UartReceiInterval);
+                    // Receive intervals outside 10..2000 ms, or text that is not a number, fall
+                    // back to 100 ms.
                     if ((UartReceiInterval < 10) || (UartReceiInterval > 2000))
                     {
                         UartReceiInterval = 100;

@@ -395,6 +395,9 @@ namespace SP
                                 identifying = "SPxBA:";
                                 labelDevType.Text = "继电器控制模块";
                                 tabControl.TabPages[6].Tag = true;
+                                // A module found earlier may have disabled part of the panel.
+                                foreach (Control c in panel10.Controls) c.Enabled = true;
+                                foreach (Control c in panel11.Controls) c.Enabled = true;
                                 // Asks for the relay state right away so the panel is filled in as
                                 // soon as the device is found.
                                 buttonRelayStatu_Click(null, null);
@@ -544,7 +547,9 @@ namespace SP
                                 buttonRelayStatu_Click(null, null);
 
                                 // The 4-output, 8-input module keeps inputs 1-8 and outputs 1-4.
-                                // Everything above those is disabled.
+                                // Everything above those is disabled. The input panel is enabled
+                                // first because an 8-output module found earlier disables it.
+                                foreach (Control c in panel11.Controls) c.Enabled = true;
                                 labelInput9.Enabled = false;
                                 labelInput10.Enabled = false;
                                 labelInput11.Enabled = false;

@@ -42,8 +42,8 @@ namespace SP
 
         /// <summary>
         /// Parses plain decimal digits only. Any non-digit, including a sign, space or decimal
-        /// point, returns 0. An empty string also returns 0. The result feeds the multi-host baud
-        /// rate, so bad text yields a rate of 0.
+        /// point, returns 0. An empty string also returns 0. The result feeds the baud rates, and
+        /// the callers refuse to open a port at a rate that is not positive.
         /// </summary>
         private int decim_strin_to_uint(string str)
         {
@@ -86,7 +86,7 @@ namespace SP
         {
             if (len > 256)
             {
-                len = 156;
+                len = 256;
             }
             string str = "";
             char[] ch = new char[3 * len];
@@ -144,7 +144,13 @@ namespace SP
                 // Read request with function 3, starting at register 1, for 24 registers by
                 // default. Bytes 6 and 7 are overwritten with the CRC below.
                 byte[] buf = { 1, 3, 0, 1, 0, 24, 0, 0 };
-                buf[0] = (byte)Convert.ToInt32(textBoxSlaveAdd.Text);
+                int slaveAdd;
+                if (!int.TryParse(textBoxSlaveAdd.Text, out slaveAdd))
+                {
+                    displayMsg("设备地址错误");
+                    return;
+                }
+                buf[0] = (byte)slaveAdd;
                 if (pollType == pollTypeE.pollTypeCurreRead || pollType == pollTypeE.pollTypeConveRead)
                 {
                     // Current and converter reads fetch 33 registers. Multi-temperature reads
@@ -509,6 +515,11 @@ namespace SP
             if (comboBoxMultiHostCOM.Text != null)
             {
                 serialPortMH.PortName = comboBoxMultiHostCOM.Text;
+                if (decim_strin_to_uint(comboBoxMultiHostRate.Text) <= 0)
+                {
+                    richTextBoxStatu.Text += "串口打开错误\r\n";
+                    return;
+                }
                 serialPortMH.BaudRate = decim_strin_to_uint(comboBoxMultiHostRate.Text);
                 if (comboBoxMultiHostParity.Text == "ODD")
                 {
@@ -561,6 +572,11 @@ namespace SP
         /// </summary>
         private void buttonMultiHostRead_Click(object sender, EventArgs e)
         {
+            if (!serialPortMH.IsOpen)
+            {
+                displayMsg("串口未打开");
+                return;
+            }
             byte[] Rxb = new byte[serialPortMH.BytesToRead];
             if (Rxb.Length > 0) serialPortMH.Read(Rxb, 0, Rxb.Length);//清空过时数据 (Mono 读 0 字节会一直等待)
             string str = "__mhr";
@@ -577,6 +593,11 @@ namespace SP
         /// </summary>
         private void buttonMultiHostSet_Click(object sender, EventArgs e)
         {
+            if (!serialPortMH.IsOpen)
+            {
+                displayMsg("串口未打开");
+                return;
+            }
             byte[] tBuf = new byte[46];
 
             tBuf[0] = 0x5f;//数据开始

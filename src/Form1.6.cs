@@ -414,6 +414,7 @@ namespace SP
         }
         /// <summary>
         /// Returns the index of the first end_char, so the name length excludes the terminator.
+        /// Without an end_char in the buffer it returns 0.
         /// </summary>
         private int strin_lengt(byte[] strin, byte end_char)
         {
@@ -421,7 +422,7 @@ namespace SP
             while (strin[num] != end_char)
             {
                 num++;
-                if (num > 400) return 0;//有问题就返回0，
+                if (num >= strin.Length) return 0;//有问题就返回0，
             }
             return num;
         }
@@ -797,6 +798,7 @@ namespace SP
             treeView.Nodes[lip_index].Nodes.Clear();
             comboBoxDevList.Items.Clear();
             comboBoxDevAdd.Items.Clear();
+            foreach (Socket s in clientConnectionItems.Values) s.Close();
             clientConnectionItems.Clear();//清空字典设备记录
         }
         /// <summary>

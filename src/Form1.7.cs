@@ -64,7 +64,7 @@ namespace SP
                         tnode.Remove();
                         break;
                     }
-                    else tnode = tnode.NextVisibleNode;
+                    else tnode = tnode.NextNode;
                 }
                 // tnode is non-null only when a match was found and removed, so the message uses
                 // the removed node's text.
@@ -318,7 +318,7 @@ namespace SP
             do
             {
                 richTextBoxStatu.Text += (tn.Text + "\r\n");
-            } while ((tn = tn.NextVisibleNode) != null);            
+            } while ((tn = tn.NextNode) != null);            
         }
         private void buttonActiv_Click(object sender, EventArgs e)
         {//MH378B-2
@@ -877,8 +877,8 @@ namespace SP
             nuds[1] = numericUpDownEnergOutput;
             nuds[2] = numericUpDownEnergTPOutput;
             NumericUpDown nmrUpDwn = nuds[Convert.ToInt32(a.Tag)];
-            // Throws if the result would exceed the control's Maximum.
-            nmrUpDwn.Value += 10;
+            // Stops at the control's Maximum.
+            nmrUpDwn.Value = Math.Min(nmrUpDwn.Value + 10, nmrUpDwn.Maximum);
         }
     }
 

@@ -20,7 +20,7 @@ namespace SP
             Button btn = (Button)sender;
             NumericUpDown[] numericUpDownOutput = { numericUpDownOutpuValue, numericUpDownEnergOutput, numericUpDownEnergTPOutput };
             NumericUpDown nud = numericUpDownOutput[Convert.ToInt32(btn.Tag)];
-            nud.Value -= 10;
+            nud.Value = Math.Max(nud.Value - 10, nud.Minimum);
         }
 
         private void numericUpDownOutpuValue_ValueChanged(object sender, EventArgs e)
@@ -326,7 +326,7 @@ namespace SP
             // The name must be "buttonAOCVAdd" followed by a single digit 1..8; character 13 is
             // that digit. Renaming the button breaks the index.
             int i = Convert.ToInt32(btn.Name.Substring(13, 1)) - 1;
-            numericUpDownAOCV[i].Value += 10;
+            numericUpDownAOCV[i].Value = Math.Min(numericUpDownAOCV[i].Value + 10, numericUpDownAOCV[i].Maximum);
         }
 
         private void buttonAOCVDec_Click(object sender, EventArgs e)
@@ -336,7 +336,7 @@ namespace SP
             // As with the Add buttons, character 13 of "buttonAOCVDec1".."buttonAOCVDec8" is the
             // channel digit.
             int i = Convert.ToInt32(btn.Name.Substring(13, 1)) - 1;
-            numericUpDownAOCV[i].Value -= 10;
+            numericUpDownAOCV[i].Value = Math.Max(numericUpDownAOCV[i].Value - 10, numericUpDownAOCV[i].Minimum);
         }
 
         private void buttonAOC_Click(object sender, EventArgs e)
@@ -389,14 +389,15 @@ namespace SP
 
         /// <summary>
         /// This clamps the text to the range selected for that channel. Index 0 is 4..20, 1 is
-        /// 0..20 and 2 is 0..5. Anything else, including no selection, is 0..10. Non-numeric text
-        /// throws. For example, 25 on index 2 becomes "5.000".
+        /// 0..20 and 2 is 0..5. Anything else, including no selection, is 0..10. Text that is not a
+        /// number counts as 0 and is always written back. For example, 25 on index 2 becomes
+        /// "5.000", and an empty box on index 0 becomes "4.000".
         /// </summary>
         private void textBoxAOValue_TextChanged(object sender, EventArgs e)
         {
             TextBox txt = (TextBox)sender;
-            double z = Convert.ToDouble(txt.Text);
-            double d = z;
+            double z;
+            double d = double.TryParse(txt.Text, out z) ? z : double.NaN;
             ComboBox[] comboBoxAOType = { comboBoxAOType1, comboBoxAOType2, comboBoxAOType3, comboBoxAOType4, comboBoxAOType5, comboBoxAOType6, comboBoxAOType7, comboBoxAOType8 };
             int i = Convert.ToInt32(txt.Name.Substring(14, 1))-1;
             i = comboBoxAOType[i].SelectedIndex;

@@ -678,8 +678,12 @@ namespace SP
         }
         private void buttonInsulAlarmWrite_Click(object sender, EventArgs e)
         {
-            double ar = Convert.ToDouble(textBoxInsulAlarmR.Text);
-            double ad = Convert.ToDouble(textBoxInsulAlarmDC.Text);
+            double ar, ad;
+            if (!double.TryParse(textBoxInsulAlarmR.Text, out ar) || !double.TryParse(textBoxInsulAlarmDC.Text, out ad))
+            {
+                displayMsg("输入有误");
+                return;
+            }
             int air = (int)(ar * 1000);//阻值单位kΩ，发送整数
             int adc = (int)(ad * 10);//DC电压单位V,发送整数；
             // This is a Modbus function 0x10 (write multiple registers) frame: address, 0x10,

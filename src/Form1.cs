@@ -1300,6 +1300,7 @@ namespace SP {
                 case (int)TestItem.Energy:
                     treeNode = treeView.Nodes[0].Nodes[0];
                     DataGridViewColumn[] column1 = {dataGridViewConveRead.Columns[0],dataGridViewConveRead.Columns[1],dataGridViewConveRead.Columns[2],dataGridViewConveRead.Columns[3]};
+                    ((DataGridViewComboBoxColumn)column1[2]).Items.Clear();
                     // Adds the angle entries 20° to 39° to column 2. The loop bound is exclusive,
                     // so 40 is not included.
                     for (int i = 20; i < 40; ++i)
@@ -1412,6 +1413,7 @@ namespace SP {
                 case (int)TestItem.Energy2:
                     treeNode = treeView.Nodes[0].Nodes[0];
                     column1 = new DataGridViewColumn[] {dataGridViewConveRead.Columns[0],dataGridViewConveRead.Columns[1],dataGridViewConveRead.Columns[2],dataGridViewConveRead.Columns[3]};
+                    ((DataGridViewComboBoxColumn)column1[2]).Items.Clear();
                     ((DataGridViewComboBoxColumn)column1[2]).Items.Add("基");
                     ((DataGridViewComboBoxColumn)column1[2]).Items.Add("3");
                     ((DataGridViewComboBoxColumn)column1[2]).Items.Add("5");
@@ -1519,6 +1521,7 @@ namespace SP {
                 case (int)TestItem.Energy3:
                     treeNode = treeView.Nodes[0].Nodes[0];
                     column1 = new DataGridViewColumn[] {dataGridViewConveRead.Columns[0],dataGridViewConveRead.Columns[1],dataGridViewConveRead.Columns[2],dataGridViewConveRead.Columns[3]};
+                    ((DataGridViewComboBoxColumn)column1[2]).Items.Clear();
                     ((DataGridViewComboBoxColumn)column1[2]).Items.Add("基");
                     ((DataGridViewComboBoxColumn)column1[2]).Items.Add("3");
                     ((DataGridViewComboBoxColumn)column1[2]).Items.Add("5");
@@ -1706,10 +1709,11 @@ namespace SP {
         #endregion
         #region 友好关闭程序
         /// <summary>
-        /// Adds another DataReceived handler on every call. The caller runs this on each port
-        /// change.
+        /// The caller runs this on each port change; the DataReceived handler is removed first so
+        /// that it stays added once.
         /// </summary>
         private void initCOM_0() {  //初始化串口0
+            serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
             serialPort.DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
             serialPort.DtrEnable = true;       //数据终端准备好了
             serialPort.ReadTimeout = ReadTimeout;  //添加设备可能无响应的可能
@@ -1838,23 +1842,21 @@ namespace SP {
         }
 
         /// <summary>
-        /// Maps the numeric value 3 to 8 onto list index 0 to 5, that is value minus 3. For
-        /// example, 5 gives index 2. Values outside 3 to 8 leave the selection as it is.
+        /// Selects the list item whose rate code is the numeric value: the list holds the codes
+        /// 3, 5, 6, 7 and 8, so 5 gives index 1. Other values leave the selection as it is.
         /// </summary>
         private void numericUpDown5_Scroll(object sender, ScrollEventArgs e) {
             switch ((int)numericUpDown5.Value) {
                 case 3:
                     comboBoxMultiHostRate.SelectedIndex = 0;break;
-                case 4:
-                    comboBoxMultiHostRate.SelectedIndex = 1;break;
                 case 5:
-                    comboBoxMultiHostRate.SelectedIndex = 2;break;
+                    comboBoxMultiHostRate.SelectedIndex = 1;break;
                 case 6:
-                    comboBoxMultiHostRate.SelectedIndex = 3;break;
+                    comboBoxMultiHostRate.SelectedIndex = 2;break;
                 case 7:
-                    comboBoxMultiHostRate.SelectedIndex = 4;break;
+                    comboBoxMultiHostRate.SelectedIndex = 3;break;
                 case 8:
-                    comboBoxMultiHostRate.SelectedIndex = 5;break;
+                    comboBoxMultiHostRate.SelectedIndex = 4;break;
                 default:break;
             }
         }
@@ -2452,12 +2454,11 @@ namespace SP {
         }
 
         /// <summary>
-        /// The pattern is not anchored, so any text that contains a digit somewhere passes. The '.'
-        /// matches any character. Only text with no digit at all is cleared, including the empty
-        /// text left after clearing.
+        /// Only digits with at most one decimal point pass, so a number being typed such as "1."
+        /// passes too. Any other text is cleared, including the empty text left after clearing.
         /// </summary>
         private void textBoxRangeRatio_TextChanged(object sender, EventArgs e) {
-            Regex r = new Regex(@"\d+(.\d+)?");
+            Regex r = new Regex(@"^\d+(\.\d*)?$");
             Match m = r.Match(textBoxRangeRatio.Text);
             if (!m.Success) {
                 btnMsbx("输入格式错误！");
@@ -2466,7 +2467,7 @@ namespace SP {
         }
 
         private void textBoxEnergRangeRatio_TextChanged(object sender, EventArgs e) {
-            Regex r = new Regex(@"\d+(.\d+)?");
+            Regex r = new Regex(@"^\d+(\.\d*)?$");
             Match m = r.Match(textBoxEnergRangeRatio.Text);
             if (!m.Success) {
                 btnMsbx("输入格式错误！");

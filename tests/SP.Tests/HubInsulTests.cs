@@ -38,7 +38,13 @@ namespace SP.Tests
             using (Form1 f = new Form1())
             {
                 f.Show();
+                F.Click(f, "buttonMultiHostRead_Click");
+                F.Click(f, "buttonMultiHostSet_Click");
+                Assert.Contains("串口未打开", F.Log(f));
                 F.Get<ComboBox>(f, "comboBoxMultiHostCOM").Text = d.Port;
+                F.Get<ComboBox>(f, "comboBoxMultiHostRate").Text = "";
+                F.Click(f, "buttonComOpen_Click");
+                Assert.Contains("串口打开错误", F.Log(f));
                 F.Get<ComboBox>(f, "comboBoxMultiHostRate").Text = "19200";
                 F.Get<ComboBox>(f, "comboBoxMultiHostDataBit").Text = "7bit";
                 F.Click(f, "buttonComOpen_Click");
@@ -163,6 +169,10 @@ namespace SP.Tests
                 F.Click(f, "buttonInsulAlarmWrite_Click");
                 F.Tick(f);
                 Assert.Contains("设置成功", F.Log(f));
+                F.Get<TextBox>(f, "textBoxInsulAlarmDC").Text = "";
+                F.Click(f, "buttonInsulAlarmWrite_Click");
+                Assert.Contains("输入有误", F.Log(f));
+                F.Get<TextBox>(f, "textBoxInsulAlarmDC").Text = "36.5";
                 F.Get<TextBox>(f, "textBoxInsulAlarmR").Text = "";
                 F.Click(f, "buttonInsulAlarmRead_Click");
                 F.Tick(f);

@@ -49,6 +49,12 @@ namespace SP.Tests
                     TreeNode lip = N.Link(f, "TCP_Server", ip, 15023);
                     Assert.StartsWith("SP016:12345678,1," + ip + ":", lip.Nodes[0].Text);
                     Assert.Equal("25.3℃", N.ReadTemp(f));
+                    // A second adapter's node after this one, and a client that is never listed
+                    // leaves: the walk for its node stays among this node's children.
+                    tree.Nodes.Add("LIP:198.51.100.1");
+                    using (new NetDevice("hub.txt", "tcp-client", ip, "15023")) N.Pump(() => false);
+                    N.Pump(() => false);
+                    Assert.Single(lip.Nodes);
                     F.Click(f, "label75_Click");
                     Assert.Contains(lip.Nodes[0].Text + "\r\n", F.Log(f));
                     N.Close(f);

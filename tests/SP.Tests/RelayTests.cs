@@ -30,6 +30,28 @@ namespace SP.Tests
         }
 
         [Fact]
+        public void AModuleFoundLaterEnablesTheChannelsItHas()
+        {
+            using (Device d = new Device("relay23.txt"))
+            using (Device d2 = new Device("relay24.txt"))
+            using (Form1 f = F.Connect(d))
+            {
+                Assert.False(F.Get<Button>(f, "buttonRelayInput1").Enabled);
+                F.Click(f, "buttonConneCOM_Click");
+                F.Get<ComboBox>(f, "comboBoxCOMName").Text = d2.Port;
+                F.Click(f, "buttonConneCOM_Click");
+                for (int i = 0; i < 5 && F.Get<uint>(f, "device_id") == 0; i++) F.Tick(f);
+                Assert.True(F.Get<Button>(f, "buttonRelayInput1").Enabled);
+                Assert.False(F.Get<Button>(f, "buttonRelayOpen5").Enabled);
+                byte[] ba = new byte[83];
+                ba[0] = 1; ba[1] = 3; ba[2] = 80; ba[0x4b] = 0x12; ba[0x4c] = 0xBA; ba[0x4d] = 0x99;
+                F.Receive(f, ba, true);
+                Assert.True(F.Get<Button>(f, "buttonRelayOpen5").Enabled);
+                Assert.True(F.Get<Label>(f, "labelRelayInput9").Enabled);
+            }
+        }
+
+        [Fact]
         public void OutputOpenCloseAndToggleFollowTheDevice()
         {
             using (Device d = new Device("relay23.txt"))

@@ -188,6 +188,9 @@ namespace SP.Tests
                 Assert.Equal("5.000", F.Get<TextBox>(f, "textBoxAOValue2").Text);
                 Assert.Equal(2, F.Get<ComboBox>(f, "comboBoxAOType2").SelectedIndex);
                 Assert.Equal("4.000", F.Get<TextBox>(f, "textBoxAOValue3").Text);
+                F.Get<TextBox>(f, "textBoxAOValue4").Text = "";
+                F.Click(f, "buttonAOWrite_Click");
+                Assert.Equal("4.000", F.Get<TextBox>(f, "textBoxAOValue4").Text);
             }
         }
 
@@ -216,6 +219,13 @@ namespace SP.Tests
                 F.Call(f, "buttonAOCVAdd_Click", F.Get<Button>(f, "buttonAOCVAdd2"), EventArgs.Empty);
                 F.Tick(f);
                 Assert.Contains("__GP8600:V1,10932#\r\n", F.Log(f));
+                NumericUpDown cv = F.Get<NumericUpDown>(f, "numericUpDownAOCV2");
+                cv.Value = 65530;
+                F.Call(f, "buttonAOCVAdd_Click", F.Get<Button>(f, "buttonAOCVAdd2"), EventArgs.Empty);
+                Assert.Equal(65535, cv.Value);
+                cv.Value = 9005;
+                F.Call(f, "buttonAOCVDec_Click", F.Get<Button>(f, "buttonAOCVDec2"), EventArgs.Empty);
+                Assert.Equal(9000, cv.Value);
                 F.Call(f, "buttonAOC_Click", F.Get<Button>(f, "buttonAOCM3"), EventArgs.Empty);
                 F.Tick(f);
                 Assert.Contains("__OCS:M2\r\n", F.Log(f));

@@ -23,6 +23,9 @@ namespace SP.Tests
                 Assert.Equal("传感状态1：正常", F.Text(f, "labelSenseStatu"));
                 Assert.Equal("传感状态2：断开", F.Text(f, "labelSenseStatu2"));
                 Assert.Equal("冷端温度：22.1℃", F.Text(f, "labelDeviceTemp"));
+                F.Get<TextBox>(f, "textBoxSlaveAdd").Text = "";
+                F.Tick(f);
+                Assert.Contains("设备地址错误", F.Log(f));
                 F.Click(f, "buttonReadTemp_Click");
                 Assert.Equal("读取温度", F.Text(f, "buttonReadTemp"));
             }
@@ -198,6 +201,13 @@ namespace SP.Tests
                 F.Call(f, "buttonOutpuDefauMid_Click", F.Get<Button>(f, "buttonOutpuDefauMid"), EventArgs.Empty);
                 F.Tick(f);
                 Assert.Contains("__GP8600:V,32767#\r\n", F.Log(f));
+                NumericUpDown v = F.Get<NumericUpDown>(f, "numericUpDownOutpuValue");
+                v.Value = 65530;
+                F.Call(f, "buttonOutpuValueAdd_Click", F.Get<Button>(f, "buttonOutpuValueAdd"), EventArgs.Empty);
+                Assert.Equal(65535, v.Value);
+                v.Value = 9005;
+                F.Call(f, "buttonOutpuValueDec_Click", F.Get<Button>(f, "buttonOutpuValueDec"), EventArgs.Empty);
+                Assert.Equal(9000, v.Value);
                 F.Click(f, "buttonOutpuCalibHig_Click");
                 F.Tick(f);
                 Assert.Contains("__OCS:HIG", F.Log(f));
