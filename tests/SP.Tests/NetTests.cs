@@ -8,28 +8,16 @@ namespace SP.Tests
 {
     public class NetTests
     {
-        [Fact]
-        public void DetectsAndReadsOverUdp()
+        [Theory]
+        [InlineData("udp", "UDP", 15021)]
+        [InlineData("tcp-server", "TCP_Client", 15022)]
+        public void DetectsAndReadsOverUdpOrAsTcpClient(string transport, string mode, int port)
         {
-            using (new NetDevice("temp10.txt", "udp", "15021"))
+            using (new NetDevice("temp10.txt", transport, port.ToString()))
             using (Form1 f = new Form1())
             {
-                TreeNode lip = N.Link(f, "UDP", "127.0.0.1", 15021);
-                Assert.Equal("SP016:12345678,1,127.0.0.1:15021", lip.Nodes[0].Text);
-                Assert.Equal("25.3℃", N.ReadTemp(f));
-                N.Close(f);
-                Assert.Empty(lip.Nodes);
-            }
-        }
-
-        [Fact]
-        public void DetectsAndReadsAsTcpClient()
-        {
-            using (new NetDevice("temp10.txt", "tcp-server", "15022"))
-            using (Form1 f = new Form1())
-            {
-                TreeNode lip = N.Link(f, "TCP_Client", "127.0.0.1", 15022);
-                Assert.Equal("SP016:12345678,1,127.0.0.1:15022", lip.Nodes[0].Text);
+                TreeNode lip = N.Link(f, mode, "127.0.0.1", port);
+                Assert.Equal("SP016:12345678,1,127.0.0.1:" + port, lip.Nodes[0].Text);
                 Assert.Equal("25.3℃", N.ReadTemp(f));
                 N.Close(f);
                 Assert.Empty(lip.Nodes);
