@@ -146,9 +146,9 @@ namespace SP.Tests
                 F.Tick(f);
                 DataGridView g = F.Get<DataGridView>(f, "dataGridViewThreePhase");
                 Assert.Equal(new[] { "220.00", "5.00", "11000", "11000", "11018", "0.9986", "5.2", "0.0", "123.45" },
-                    Enumerable.Range(0, 9).Select(r => Convert.ToString(g.Rows[r].Cells[1].Value)));
-                Assert.Equal("240.0", Convert.ToString(g.Rows[7].Cells[3].Value));
-                Assert.Equal("11018", Convert.ToString(g.Rows[4].Cells[4].Value));
+                    Enumerable.Range(0, 9).Select(r => F.Cell(g, r, 1)));
+                Assert.Equal("240.0", F.Cell(g, 7, 3));
+                Assert.Equal("11018", F.Cell(g, 4, 4));
                 F.Click(f, "buttonThreePhaseRead_Click");
                 Assert.Equal("电量读取", F.Text(f, "buttonThreePhaseRead"));
             }
@@ -181,10 +181,8 @@ namespace SP.Tests
             {
                 F.Tab(f, 9);
                 DataGridView g = F.Get<DataGridView>(f, "dataGridViewThreePhase");
-                g.CurrentCell = g.Rows[9].Cells[0];
-                F.Call(f, "dataGridViewThreePhase_CellContentClick", g, new DataGridViewCellEventArgs(0, 9));
-                g.CurrentCell = g.Rows[11].Cells[2];
-                F.Call(f, "dataGridViewThreePhase_CellContentClick", g, new DataGridViewCellEventArgs(2, 11));
+                F.ClickCell(f, g, "dataGridViewThreePhase_CellContentClick", 9, 0);
+                F.ClickCell(f, g, "dataGridViewThreePhase_CellContentClick", 11, 2);
                 F.Tick(f);
                 Assert.Contains("__TPC:4,l,200#\r\n", F.Log(f));
                 F.Click(f, "buttonThreePhaseZero_Click");

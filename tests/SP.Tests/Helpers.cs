@@ -73,6 +73,17 @@ namespace SP.Tests
         public static T Get<T>(Form1 f, string name) { return (T)typeof(Form1).GetField(name, All).GetValue(f); }
         public static void Set(Form1 f, string name, object v) { typeof(Form1).GetField(name, All).SetValue(f, v); }
         public static string Text(Form1 f, string name) { return Get<Control>(f, name).Text; }
+        public static string Cell(DataGridView g, int row, int col) { return Convert.ToString(g.Rows[row].Cells[col].Value); }
+
+        /// <summary>
+        /// Clicks a cell of a grid as the user does: the cell becomes current, then the content
+        /// click handler runs.
+        /// </summary>
+        public static void ClickCell(Form1 f, DataGridView g, string handler, int row, int col)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            Call(f, handler, g, new DataGridViewCellEventArgs(col, row));
+        }
 
         /// <summary>
         /// Puts a reply into the receive buffer as the port would and runs the receive timer.

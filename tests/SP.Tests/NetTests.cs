@@ -54,7 +54,7 @@ namespace SP.Tests
 
         static string Cell(Form1 f, int row, int col)
         {
-            return Convert.ToString(F.Get<DataGridView>(f, "dataGridViewNetDev").Rows[row].Cells[col].Value);
+            return F.Cell(F.Get<DataGridView>(f, "dataGridViewNetDev"), row, col);
         }
 
         [Fact]

@@ -10,17 +10,6 @@ namespace SP.Tests
     {
         static DataGridView AC(Form1 f) { return F.Get<DataGridView>(f, "dataGridViewAC"); }
         static DataGridView Conve(Form1 f) { return F.Get<DataGridView>(f, "dataGridViewConveRead"); }
-        static string Cell(DataGridView g, int row, int col) { return Convert.ToString(g.Rows[row].Cells[col].Value); }
-
-        /// <summary>
-        /// Clicks a cell of a grid as the user does: the cell becomes current, then the content
-        /// click handler runs.
-        /// </summary>
-        static void ClickCell(Form1 f, DataGridView g, string handler, int row, int col)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            F.Call(f, handler, g, new DataGridViewCellEventArgs(col, row));
-        }
 
         [Fact]
         public void CurrentReadShowsAllChannels()
@@ -30,7 +19,7 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonCurreRead_Click");
                 F.Tick(f);
-                Assert.Equal(new[] { "1.700", "50.0", "2007", "107" }, Enumerable.Range(0, 4).Select(r => Cell(AC(f), r, 8)));
+                Assert.Equal(new[] { "1.700", "50.0", "2007", "107" }, Enumerable.Range(0, 4).Select(r => F.Cell(AC(f), r, 8)));
                 F.Click(f, "buttonCurreRead_Click");
                 Assert.Equal("读取电流", F.Get<Button>(f, "buttonCurreRead").Text);
             }
@@ -44,8 +33,8 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonReadACSet_Click");
                 F.Tick(f);
-                Assert.Equal("5A", Cell(AC(f), 5, 3));
-                Assert.Equal("1000", Cell(AC(f), 6, 3));
+                Assert.Equal("5A", F.Cell(AC(f), 5, 3));
+                Assert.Equal("1000", F.Cell(AC(f), 6, 3));
                 AC(f).Rows[6].Cells[3].Value = "1500";
                 AC(f).Rows[7].Cells[3].Value = "-20";
                 F.Click(f, "buttonACSet_Click");
@@ -54,8 +43,8 @@ namespace SP.Tests
                 AC(f).Rows[6].Cells[3].Value = "";
                 F.Click(f, "buttonReadACSet_Click");
                 F.Tick(f);
-                Assert.Equal("1500", Cell(AC(f), 6, 3));
-                Assert.Equal("-20", Cell(AC(f), 7, 3));
+                Assert.Equal("1500", F.Cell(AC(f), 6, 3));
+                Assert.Equal("-20", F.Cell(AC(f), 7, 3));
             }
         }
 
@@ -66,8 +55,8 @@ namespace SP.Tests
             using (Form1 f = F.Connect(d))
             {
                 F.Tab(f, 4);
-                ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 9, 0);
-                ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 10, 2);
+                F.ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 9, 0);
+                F.ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 10, 2);
                 F.Tick(f);
                 Assert.Contains("__coc:1,10000#\r\n", F.Log(f));
                 F.Click(f, "buttonCurreZero_Click");
@@ -78,11 +67,11 @@ namespace SP.Tests
             using (Form1 f = F.Connect(d))
             {
                 F.Tab(f, 4);
-                ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 9, 0);
-                ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 9, 3);
+                F.ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 9, 0);
+                F.ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 9, 3);
                 F.Tick(f);
                 Assert.Contains("__coc:2,l,3000#\r\n", F.Log(f));
-                ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 10, 9);
+                F.ClickCell(f, AC(f), "dataGridViewAC_CellContentClick", 10, 9);
                 F.Tick(f);
                 Assert.Contains("__coc:a,h,30000#\r\n", F.Log(f));
             }
@@ -96,7 +85,7 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonConveRead_Click");
                 F.Tick(f);
-                Assert.Equal(new[] { "5.000", "100", "1001" }, new[] { 1, 2, 3 }.Select(r => Cell(Conve(f), r, 2)));
+                Assert.Equal(new[] { "5.000", "100", "1001" }, new[] { 1, 2, 3 }.Select(r => F.Cell(Conve(f), r, 2)));
                 F.Click(f, "buttonConveRead_Click");
                 Assert.Equal("信号读取", F.Get<Button>(f, "buttonConveRead").Text);
             }
@@ -110,8 +99,8 @@ namespace SP.Tests
             {
                 F.Click(f, "buttonConveSettiRead_Click");
                 F.Tick(f);
-                Assert.Equal(new[] { "0~5V", "0~10V", "4~20mA" }, new[] { 1, 2, 3 }.Select(c => Cell(Conve(f), 7, c)));
-                Assert.Equal("100", Cell(Conve(f), 5, 3));
+                Assert.Equal(new[] { "0~5V", "0~10V", "4~20mA" }, new[] { 1, 2, 3 }.Select(c => F.Cell(Conve(f), 7, c)));
+                Assert.Equal("100", F.Cell(Conve(f), 5, 3));
                 Conve(f).Rows[5].Cells[3].Value = "250";
                 Conve(f).Rows[6].Cells[3].Value = "-50";
                 Conve(f).Rows[7].Cells[3].Value = "0~20mA";
@@ -122,7 +111,7 @@ namespace SP.Tests
                 Conve(f).Rows[7].Cells[3].Value = "0~5V";
                 F.Click(f, "buttonConveSettiRead_Click");
                 F.Tick(f);
-                Assert.Equal(new[] { "250", "-50", "0~20mA" }, new[] { 5, 6, 7 }.Select(r => Cell(Conve(f), r, 3)));
+                Assert.Equal(new[] { "250", "-50", "0~20mA" }, new[] { 5, 6, 7 }.Select(r => F.Cell(Conve(f), r, 3)));
             }
         }
 
@@ -133,11 +122,11 @@ namespace SP.Tests
             using (Form1 f = F.Connect(d))
             {
                 F.Tab(f, 5);
-                ClickCell(f, Conve(f), "dataGridViewConveRead_CellContentClick", 8, 0);
-                ClickCell(f, Conve(f), "dataGridViewConveRead_CellContentClick", 9, 2);
+                F.ClickCell(f, Conve(f), "dataGridViewConveRead_CellContentClick", 8, 0);
+                F.ClickCell(f, Conve(f), "dataGridViewConveRead_CellContentClick", 9, 2);
                 F.Tick(f);
                 Assert.Contains("__VC1:10000#\r\n", F.Log(f));
-                ClickCell(f, Conve(f), "dataGridViewConveRead_CellContentClick", 8, 4);
+                F.ClickCell(f, Conve(f), "dataGridViewConveRead_CellContentClick", 8, 4);
                 F.Tick(f);
                 Assert.Contains("__VC3:0#\r\n", F.Log(f));
             }
@@ -244,8 +233,8 @@ namespace SP.Tests
                 reply[3] = 0x04; reply[4] = 0xD2;     // 1234
                 reply[5] = 0x04; reply[6] = 0xD2;
                 F.Receive(f, reply, true);
-                Assert.Equal("123.4", Cell(Conve(f), 1, 1));
-                Assert.Equal("1.234", Cell(Conve(f), 1, 2));
+                Assert.Equal("123.4", F.Cell(Conve(f), 1, 1));
+                Assert.Equal("1.234", F.Cell(Conve(f), 1, 2));
             }
         }
     }

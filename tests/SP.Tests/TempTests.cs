@@ -8,7 +8,7 @@ namespace SP.Tests
 {
     public class TempTests
     {
-        static string Grid(Form1 f, int row, int col) { return Convert.ToString(F.Get<DataGridView>(f, "dataGridViewMultiTempe").Rows[row].Cells[col].Value); }
+        static string Grid(Form1 f, int row, int col) { return F.Cell(F.Get<DataGridView>(f, "dataGridViewMultiTempe"), row, col); }
 
         [Fact]
         public void ReadTemperatureOfBothChannelsUntilStopped()
@@ -158,11 +158,9 @@ namespace SP.Tests
                 F.Click(f, "buttonMultiTempeSettiRead_Click");
                 F.Tick(f);
                 DataGridView g = F.Get<DataGridView>(f, "dataGridViewMultiTempe");
-                g.CurrentCell = g.Rows[11].Cells[0];
-                F.Call(f, "dataGridViewMultiTempe_CellContentClick", g, new DataGridViewCellEventArgs(0, 11));
+                F.ClickCell(f, g, "dataGridViewMultiTempe_CellContentClick", 11, 0);
                 Assert.Equal("校准0mV", Grid(f, 11, 3));
-                g.CurrentCell = g.Rows[11].Cells[3];
-                F.Call(f, "dataGridViewMultiTempe_CellContentClick", g, new DataGridViewCellEventArgs(3, 11));
+                F.ClickCell(f, g, "dataGridViewMultiTempe_CellContentClick", 11, 3);
                 F.Tick(f);
                 Assert.Contains("__VC2:0mV\r\n", F.Log(f));
             }
