@@ -393,7 +393,7 @@ namespace SP
                         };
                     }
                     Invoke(eventToInvoke);
-                    Invoke(new EventHandler(new g { bt = new f { br = this, rd = rd }, i = i }.bu));   // 刷新该行和设置面板
+                    Invoke(new EventHandler(new NetDevRowUpdat { reply = new NetDevReply { form = this, rd = rd }, i = i }.rowUpdat));   // 刷新该行和设置面板
                     return false;
                 }
             }
@@ -405,7 +405,7 @@ namespace SP
             Invoke((EventHandler)(delegate {
                 richTextBoxStatu.Text += "发现新设备\r\n";
             }));
-            Invoke(new EventHandler(new f { br = this, rd = rd }.bs));   // 第一个设备的参数直接显示
+            Invoke(new EventHandler(new NetDevReply { form = this, rd = rd }.firstDevDispl));   // 第一个设备的参数直接显示
             // The new record is stored before NetDevNum is raised, so newNetDevAdd can find it at
             // NetDevNum - 1.
             Buffer.BlockCopy(rd, 0, NetDevData, NetDevNum * 170, 170);

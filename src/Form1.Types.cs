@@ -5,49 +5,40 @@ namespace SP
 {
     public partial class Form1 : Form
     {
-        private sealed class f
+        private sealed class NetDevReply
         {
-            public Form1 br;
+            public Form1 form;
             public byte[] rd;
 
-            public f()
-            {
-
-            }
             /// <summary>
             /// The settings panel is refreshed only while NetDevNum is zero.
             /// </summary>
-            public void bs(object b, EventArgs e)
+            public void firstDevDispl(object sender, EventArgs e)
             {
-                if (this.br.NetDevNum == 0)
+                if (this.form.NetDevNum == 0)
                 {
-                    this.br.netDevSettiDispl(rd);
+                    this.form.netDevSettiDispl(rd);
                 }
             }
         }
 
-        private sealed class g
+        private sealed class NetDevRowUpdat
         {
-            public f bt;
+            public NetDevReply reply;
             public int i;
 
-            public g()
-            {
-
-            }
             /// <summary>
             /// Needs at least one selected row, because SelectedRows[0] throws when the selection
             /// is empty. Row i is always updated, and the settings panel only when row i is the
             /// selected row.
             /// </summary>
-            public void bu(object b, EventArgs e)
+            public void rowUpdat(object sender, EventArgs e)
             {
-                int j = this.bt.br.dataGridViewNetDev.SelectedRows[0].Index;
-                if (j == this.i)
+                if (this.reply.form.dataGridViewNetDev.SelectedRows[0].Index == this.i)
                 {
-                    this.bt.br.netDevSettiDispl(this.bt.rd);
+                    this.reply.form.netDevSettiDispl(this.reply.rd);
                 }
-                this.bt.br.dataGridViewUpdat(i, this.bt.rd);
+                this.reply.form.dataGridViewUpdat(i, this.reply.rd);
             }
         }
 
