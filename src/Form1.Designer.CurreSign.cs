@@ -3,7 +3,7 @@ namespace SP
     partial class Form1
     {
         /// <summary>
-        /// Designer initialization code extracted for eight channels.
+        /// Lays out channels 5..8 of the multi-channel temperature grid, the current tab and the signal tab.
         /// </summary>
         private void InitializeComponentPart3()
         {

@@ -12,7 +12,7 @@ namespace SP
         /// <summary>
         /// Needs the controls already created; a second call attaches every Click handler twice.
         /// </summary>
-        private void InitializeComponentPart5()  //第5部分，挂在文件尾处
+        private void InitializeComponentPart5()
         {
             this.labelRelayStatu15.BackColor = System.Drawing.Color.Silver;
             this.labelRelayStatu15.Font = new System.Drawing.Font("宋体", 12F);
