@@ -43,31 +43,31 @@ namespace SP
                 // third character below.
                 if (str.Equals("SP016") || str.Equals("SP015"))
                 {
-                    tabControl.SelectedIndex = 2;
+                    tabControl.SelectedIndex = (int)TPI.tempe;
                 }
                 else if (str.Equals("SP014"))
                 {
-                    tabControl.SelectedIndex = 4;
+                    tabControl.SelectedIndex = (int)TPI.curre;
                 }
                 else if (str.Equals("SP013"))
                 {
-                    tabControl.SelectedIndex = 8;
+                    tabControl.SelectedIndex = (int)TPI.energ;
                 }
                 else if (str.Equals("SPxB9") || str.Equals("SP037") || str.Equals("SP030") || str.Equals("SP041") || str.Equals("SP045") || str.Equals("SP031"))
                 {
-                    tabControl.SelectedIndex = 5;
+                    tabControl.SelectedIndex = (int)TPI.sign;
                 }
                 else if (str.Equals("SPxBA") || str.Equals("SP035") || str.Equals("SP036"))
                 {
-                    tabControl.SelectedIndex = 6;
+                    tabControl.SelectedIndex = (int)TPI.relay;
                 }
                 else if (str.Equals("SP017"))
                 {
-                    tabControl.SelectedIndex = 7;
+                    tabControl.SelectedIndex = (int)TPI.frequ;
                 }
                 else if (str.Equals("SP026") || str.Equals("SP025"))
                 {
-                    tabControl.SelectedIndex = 3;
+                    tabControl.SelectedIndex = (int)TPI.tempe_multi;
                 }
                 else
                 {
@@ -75,31 +75,31 @@ namespace SP
                     switch(c)
                     {
                         case '1':
-                            tabControl.SelectedIndex = 5;
+                            tabControl.SelectedIndex = (int)TPI.sign;
                             break;
                         case '2':
-                            tabControl.SelectedIndex = 6;
+                            tabControl.SelectedIndex = (int)TPI.relay;
                             break;
                         case '3':
-                            tabControl.SelectedIndex = 3;
+                            tabControl.SelectedIndex = (int)TPI.tempe_multi;
                             break;
                         case '5':
-                            tabControl.SelectedIndex = 4;
+                            tabControl.SelectedIndex = (int)TPI.curre;
                             break;
                         case '6':
                             // For family '6' the fifth character picks between two tabs.
                             c = str.Substring(4, 1)[0];
                             if (c == '6')
                             {
-                                tabControl.SelectedIndex = 9;
+                                tabControl.SelectedIndex = (int)TPI.threePhase;
                             }
                             else
                             {
-                                tabControl.SelectedIndex = 8;
+                                tabControl.SelectedIndex = (int)TPI.energ;
                             }
                             break;
                         case '7':
-                            tabControl.SelectedIndex = 11;
+                            tabControl.SelectedIndex = (int)TPI.insul;
                             break;
                     }                  
                 }
@@ -158,15 +158,15 @@ namespace SP
                 comboBoxDevAdd.Items.Clear();
                 // Tab Tag flags are reset on close; tab 10 is set true while the others are set
                 // false.
-                tabControl.TabPages[2].Tag = false;
-                tabControl.TabPages[3].Tag = false;
-                tabControl.TabPages[4].Tag = false;
-                tabControl.TabPages[8].Tag = false;
-                tabControl.TabPages[7].Tag = false;
-                tabControl.TabPages[6].Tag = false;
-                tabControl.TabPages[5].Tag = false;
-                tabControl.TabPages[9].Tag = false;
-                tabControl.TabPages[11].Tag = false;
+                tabControl.TabPages[(int)TPI.tempe].Tag = false;
+                tabControl.TabPages[(int)TPI.tempe_multi].Tag = false;
+                tabControl.TabPages[(int)TPI.curre].Tag = false;
+                tabControl.TabPages[(int)TPI.energ].Tag = false;
+                tabControl.TabPages[(int)TPI.frequ].Tag = false;
+                tabControl.TabPages[(int)TPI.relay].Tag = false;
+                tabControl.TabPages[(int)TPI.sign].Tag = false;
+                tabControl.TabPages[(int)TPI.threePhase].Tag = false;
+                tabControl.TabPages[(int)TPI.insul].Tag = false;
                 tabControl.TabPages[10].Tag = true;
                 labelDevType.Text = "";
                 labelTempCha.Visible = false;

@@ -212,11 +212,11 @@ namespace SP
             // Device types 0x25 and 0x2d use the 8-channel block layout. Types 0x1e, 0x29 and
             // 0x1f, plus any type in 0x10..0x1f, use the two-register channel/type pair at 0x9a.
             // Any other type does nothing.
-            if (devType == 0x25 || devType == 0x2d)
+            if (devType == (int)devT.AO8 || devType == (int)devT.AO2)
             {
                 readDevSetti(tTypeE.tTypeAOSettiRead, 32);
             }
-            else if ((devType == 0x1e) || (devType == 0x29) || (devType == 0x1f) || ((devType & 0xf0) == 0x10))
+            else if ((devType == (int)devT.AI8) || (devType == (int)devT.AIH8) || (devType == 0x1f) || ((devType & 0xf0) == 0x10))
             {
                 readHoldReg(tTypeE.tTypeMultiTempeOutputRead, 0x9a, 0x02);
             }
@@ -227,7 +227,7 @@ namespace SP
         {
             TextBox[] textBoxAOValue = { textBoxAOValue1, textBoxAOValue2, textBoxAOValue3, textBoxAOValue4, textBoxAOValue5, textBoxAOValue6, textBoxAOValue7, textBoxAOValue8 };
             ComboBox[] comboBoxAOType = { comboBoxAOType1, comboBoxAOType2, comboBoxAOType3, comboBoxAOType4, comboBoxAOType5, comboBoxAOType6, comboBoxAOType7, comboBoxAOType8 };
-            if (devType == 0x25 || devType == 0x2d)
+            if (devType == (int)devT.AO8 || devType == (int)devT.AO2)
             {
                 tBuf[0] = (byte)Convert.ToInt32(textBoxSlaveAdd.Text);
                 tBuf[1] = 0x10;
@@ -269,7 +269,7 @@ namespace SP
                 tNum = 73;
                 display_tBuf(null);
             }
-            else if ((devType == 0x1e) || (devType == 0x29) || (devType == 0x1f) || ((devType & 0xf0) == 0x10))
+            else if ((devType == (int)devT.AI8) || (devType == (int)devT.AIH8) || (devType == 0x1f) || ((devType & 0xf0) == 0x10))
             {
                 tBuf[0] = (byte)Convert.ToInt32(textBoxSlaveAdd.Text);
                 tBuf[1] = 0x10;
@@ -310,7 +310,7 @@ namespace SP
             str = str.Replace("n", numericUpDownAOCV.Tag.ToString());
             // These device types have a single output, so the channel number from Tag is dropped
             // from the command.
-            if((devType == 0x1e) || (devType == 0x29) || (devType == 0x1f))
+            if((devType == (int)devT.AI8) || (devType == (int)devT.AIH8) || (devType == 0x1f))
             {
                 str = "__GP8600:V,x#";
             }
@@ -619,7 +619,7 @@ namespace SP
                                    buttonAOCVAdd1, buttonAOCVAdd2, buttonAOCVAdd3, buttonAOCVAdd4, buttonAOCVAdd5, buttonAOCVAdd6, buttonAOCVAdd7, buttonAOCVAdd8,
                                    buttonAOCVDec1, buttonAOCVDec2, buttonAOCVDec3, buttonAOCVDec4, buttonAOCVDec5, buttonAOCVDec6, buttonAOCVDec7, buttonAOCVDec8
                                  };
-            if ((devType == 0x1e) || (devType == 0x29) || (devType == 0x1f) || (devType & 0xf0) == 0x10)
+            if ((devType == (int)devT.AI8) || (devType == (int)devT.AIH8) || (devType == 0x1f) || (devType & 0xf0) == 0x10)
             {
                 // Single-output device types enable only the channel 1 controls. The other
                 // channels keep their previous state.

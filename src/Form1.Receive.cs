@@ -127,7 +127,7 @@ namespace SP
                         // (0x01xy with x = 1), decode the 4-byte output reply with
                         // aiOutpuDisplay. All others, the temperature modules too, use the
                         // multi-temperature layout.
-                        if (devType == 0x1e || devType == 0x29 || devType == 0x1f || (devType > 0xff && (devType & 0xf0) == 0x10))
+                        if (devType == (int)devT.AI8 || devType == (int)devT.AIH8 || devType == 0x1f || (devType > 0xff && (devType & 0xf0) == 0x10))
                             aiOutpuDisplay(rBuf);
                         else
                             multiTempOutpuDisplay(rBuf);
@@ -288,9 +288,9 @@ namespace SP
                         // added to the list.
                         if (devType == 0x0010 || devType == 0x000e || devType == 0x000f ||
                             devType == 0x000d || devType == 0x0011 || devType == 0x00ba ||
-                            devType == 0x00b9 || devType == 0x0025 || devType == 0x001e
-                            || devType == 0x0029 || devType == 0x001a || devType == 0x0019
-                            || devType == 0x0023 || devType == 0x0024 || devType == 0x002d || devType == 0x1f
+                            devType == 0x00b9 || devType == (int)devT.AO8 || devType == (int)devT.AI8
+                            || devType == (int)devT.AIH8 || devType == 0x001a || devType == 0x0019
+                            || devType == (int)devT.DO8 || devType == (int)devT.DI8DO4 || devType == (int)devT.AO2 || devType == 0x1f
                             || devType > 0xff)
                         {
                             // This prefix is the default. Each branch below replaces it with the
@@ -323,12 +323,12 @@ namespace SP
 
                                     // The Tag on a tab page marks it as relevant for the device
                                     // that was found.
-                                    tabControl.TabPages[3].Tag = true;
+                                    tabControl.TabPages[(int)TPI.tempe_multi].Tag = true;
                                 }
 
                                 tempDeviceSetDisplay(rBuf);
                                 multiTempDeviceSetDisplay2C(rBuf);
-                                tabControl.TabPages[2].Tag = true;
+                                tabControl.TabPages[(int)TPI.tempe].Tag = true;
 
                             }
                             else if (devType == 0x1a || devType == 0x19)
@@ -345,30 +345,30 @@ namespace SP
                                 }
 
                                 multiTempDeviceSetDisplayOld(rBuf);
-                                tabControl.TabPages[3].Tag = true;
+                                tabControl.TabPages[(int)TPI.tempe_multi].Tag = true;
                             }
                             else if (devType == 0x000e)
                             {
                                 identifying = "SP014:";
                                 curreDeviceSetDisplay(rBuf);
                                 labelDevType.Text = "交流电流采集模块";
-                                tabControl.TabPages[4].Tag = true;
+                                tabControl.TabPages[(int)TPI.curre].Tag = true;
                             }
                             else if (devType == 0x000d)
                             {
                                 identifying = "SP013:";
                                 energDeviceSetDisplay(rBuf);
                                 labelDevType.Text = "电量测量测量";
-                                tabControl.TabPages[8].Tag = true;
+                                tabControl.TabPages[(int)TPI.energ].Tag = true;
                             }
-                            else if (devType == 0x00b9 || devType == 0x0025 || devType == 0x002d)
+                            else if (devType == 0x00b9 || devType == (int)devT.AO8 || devType == (int)devT.AO2)
                             {
-                                if (devType == 0x25 || devType == 0x002d)
+                                if (devType == (int)devT.AO8 || devType == (int)devT.AO2)
                                 {
                                     identifying = "SP037:";
                                     labelDevType.Text = "模拟输出8路";
                                     AOSetDisplay(rBuf);
-                                    if(devType == 0x002d) {
+                                    if(devType == (int)devT.AO2) {
                                         identifying = "SP045:";
                                         labelDevType.Text = "模拟输出2路";
                                     }
@@ -388,13 +388,13 @@ namespace SP
                                     curreSignalSetDisplay(rBuf);
                                     labelDevType.Text = "信号采集模块";
                                 }
-                                tabControl.TabPages[5].Tag = true;
+                                tabControl.TabPages[(int)TPI.sign].Tag = true;
                             }
                             else if (devType == 0x00ba)
                             {
                                 identifying = "SPxBA:";
                                 labelDevType.Text = "继电器控制模块";
-                                tabControl.TabPages[6].Tag = true;
+                                tabControl.TabPages[(int)TPI.relay].Tag = true;
                                 // A module found earlier may have disabled part of the panel.
                                 foreach (Control c in panel10.Controls) c.Enabled = true;
                                 foreach (Control c in panel11.Controls) c.Enabled = true;
@@ -402,26 +402,26 @@ namespace SP
                                 // soon as the device is found.
                                 buttonRelayStatu_Click(null, null);
                             }
-                            else if (devType == 0x001e || devType == 0x0029 || devType == 0x1f)
+                            else if (devType == (int)devT.AI8 || devType == (int)devT.AIH8 || devType == 0x1f)
                             {
                                 identifying = "SP030:";
 
-                                if (devType == 0x0029) identifying = "SP041:";
+                                if (devType == (int)devT.AIH8) identifying = "SP041:";
 
                                 curreSignalSetDisplay(rBuf);
                                 labelDevType.Text = "信号采集模块";
-                                tabControl.TabPages[5].Tag = true;
+                                tabControl.TabPages[(int)TPI.sign].Tag = true;
                                 dataGridViewConveRead.Enabled = true;
                                 aoOpen(false);
                                 labelAOValue.Text = "参考通道";
 
                             }
-                            else if (devType == 0x23)   //8路输出
+                            else if (devType == (int)devT.DO8)   //8路输出
                             {
                                 identifying = "SP035:";
 
                                 labelDevType.Text = "8路输出";
-                                tabControl.TabPages[6].Tag = true;
+                                tabControl.TabPages[(int)TPI.relay].Tag = true;
                                 buttonRelayStatu_Click(null, null);
                                 
                                 // The 8-output module has no inputs and only outputs 1 to 8.
@@ -538,12 +538,12 @@ namespace SP
                                 buttonRelayTurn7.Enabled = true;
                                 buttonRelayTurn8.Enabled = true;
                                 }
-                            else if (devType == 0x24)   //4路输出8路输入
+                            else if (devType == (int)devT.DI8DO4)   //4路输出8路输入
                             {
                                 identifying = "SP036:";
 
                                 labelDevType.Text = "4路输出8路输入";
-                                tabControl.TabPages[6].Tag = true;
+                                tabControl.TabPages[(int)TPI.relay].Tag = true;
                                 buttonRelayStatu_Click(null, null);
 
                                 // The 4-output, 8-input module keeps inputs 1-8 and outputs 1-4.
@@ -645,7 +645,7 @@ namespace SP
                                 identifying = "SP017:";
 
                                 labelDevType.Text = "频率测量测量模块";
-                                tabControl.TabPages[7].Tag = true;
+                                tabControl.TabPages[(int)TPI.frequ].Tag = true;
                                 frequDeviceSetDisplay(rBuf);
                             }
                             else
@@ -678,7 +678,7 @@ namespace SP
 
                                 if (type == 0x01)
                                 {
-                                    tabControl.TabPages[5].Tag = true;
+                                    tabControl.TabPages[(int)TPI.sign].Tag = true;
                                     devTypeDescr = "模拟x输出y输入";
 
                                     if (y != 0)
@@ -705,7 +705,7 @@ namespace SP
                                 }
                                 else if (type == 0x5)
                                 {
-                                    tabControl.TabPages[4].Tag = true;
+                                    tabControl.TabPages[(int)TPI.curre].Tag = true;
                                     devTypeDescr = "交流测量y输入";
                                     curreDeviceSetDisplay(rBuf);
                                 }
@@ -715,17 +715,17 @@ namespace SP
                                     // three-phase meter, which has its own tab. Any other count is
                                     // single-phase.
                                     if(y == 6) {
-                                        tabControl.TabPages[9].Tag = true;
+                                        tabControl.TabPages[(int)TPI.threePhase].Tag = true;
                                         devTypeDescr = "三相电测量";
                                     }
                                     else {
-                                        tabControl.TabPages[8].Tag = true;
+                                        tabControl.TabPages[(int)TPI.energ].Tag = true;
                                         devTypeDescr = "单相电量测量";
                                     }
                                 }
                                 else if (type == 0x07)
                                 {
-                                    tabControl.TabPages[11].Tag = true;
+                                    tabControl.TabPages[(int)TPI.insul].Tag = true;
                                     devTypeDescr = "绝缘电阻测量";
                                     insulSettiDispl(rBuf);
                                 }

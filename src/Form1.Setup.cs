@@ -372,32 +372,32 @@ namespace SP
             // rule, and "SP013" opens page 8.
             if (s1.Equals("SP016") || s1.Equals("SP015"))
             {
-                tabControl.SelectedIndex = 2;
+                tabControl.SelectedIndex = (int)TPI.tempe;
             }      
             else if (s1.Equals("SP014"))//SP014标准通讯协议
             {
-                tabControl.SelectedIndex = 4;
+                tabControl.SelectedIndex = (int)TPI.curre;
             }
             else if (s1.Equals("SP013"))//SP013标准协议-2
             {
-                tabControl.SelectedIndex = 8;
+                tabControl.SelectedIndex = (int)TPI.energ;
             }            
             else if (s1.Equals("SPxB9") || s1.Equals("SP037") || s1.Equals("SP030") ||
                 s1.Equals("SP041") || s1.Equals("SP045") || s1.Equals("SP031"))//互感器AD 比例变换系数编程
             {
-                tabControl.SelectedIndex = 5;
+                tabControl.SelectedIndex = (int)TPI.sign;
             }
             else if (s1.Equals("SPxBA") || s1.Equals("SP035") || s1.Equals("SP036"))
             {
-                tabControl.SelectedIndex = 6;
+                tabControl.SelectedIndex = (int)TPI.relay;
             }
             else if (s1.Equals("SP017"))
             {
-                tabControl.SelectedIndex = 7;
+                tabControl.SelectedIndex = (int)TPI.frequ;
             }
             else if (s1.Equals("SP026") || s1.Equals("SP025"))
             {
-                tabControl.SelectedIndex = 3;
+                tabControl.SelectedIndex = (int)TPI.tempe_multi;
             }
             else
             {
@@ -407,19 +407,19 @@ namespace SP
                 string s2 = s1.Substring(2, 1);
                 if (s2.Equals("1"))
                 {
-                    tabControl.SelectedIndex = 5;
+                    tabControl.SelectedIndex = (int)TPI.sign;
                 }
                 else if (s2.Equals("2"))
                 {
-                    tabControl.SelectedIndex = 6;
+                    tabControl.SelectedIndex = (int)TPI.relay;
                 }
                 else if (s2.Equals("3"))
                 {
-                    tabControl.SelectedIndex = 3;
+                    tabControl.SelectedIndex = (int)TPI.tempe_multi;
                 }
                 else if (s2.Equals("5"))
                 {
-                    tabControl.SelectedIndex = 4;
+                    tabControl.SelectedIndex = (int)TPI.curre;
                 }
                 else if (s2.Equals("6"))
                 {
@@ -428,16 +428,16 @@ namespace SP
                     string s3 = s1.Substring(4, 1);
                     if (s3.Equals("6"))
                     {
-                        tabControl.SelectedIndex = 9;
+                        tabControl.SelectedIndex = (int)TPI.threePhase;
                     }
                     else
                     {
-                        tabControl.SelectedIndex = 8;
+                        tabControl.SelectedIndex = (int)TPI.energ;
                     }
                 }
                 else if (s2.Equals("7"))
                 {
-                    tabControl.SelectedIndex = 11;
+                    tabControl.SelectedIndex = (int)TPI.insul;
                 }
             }
         } 

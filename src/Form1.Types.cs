@@ -106,7 +106,7 @@ namespace SP
             sign = 5,
             relay = 6,
             frequ = 7,
-            enger = 8,
+            energ = 8,
             threePhase = 9,
             mh_2m1s = 10,
             /// <summary>
