@@ -297,75 +297,50 @@ namespace SP
         private void udpReceiDeal(object socketclientpara)
         {
             UdpClient udpClient = socketclientpara as UdpClient;
-            EventHandler eventToInvoke;
-            EventHandler eventToInvokeR;
-            EventHandler eventToInvokeT;
             IPEndPoint server = new IPEndPoint(IPAddress.Any, 1092);
             try
             {
                 while (true)
                 {
-                    eventToInvoke = null;
-                    eventToInvokeR = null;
-                    eventToInvokeT = null;
+                    // server is reused as the out parameter and holds the sender of the latest
+                    // packet.
+                    Byte[] rBytes = udpClient.Receive(ref server);
+                    // A 170-byte packet starting 'S','P',0x01 is a device description. Only
+                    // new devices get a grid row; a known one is refreshed in is_new_netDev.
+                    if ((rBytes.Length == 170) && (rBytes[0] == (byte)'S') && (rBytes[1] == (byte)'P') && (rBytes[2] == 0x01))
                     {
-                        // server is reused as the out parameter and holds the sender of the latest
-                        // packet.
-                        Byte[] rBytes = udpClient.Receive(ref server);
-                        // A 170-byte packet starting 'S','P',0x01 is a device description. Only
-                        // new devices get a grid row; a known one is refreshed in is_new_netDev.
-                        if ((rBytes.Length == 170) && (rBytes[0] == (byte)'S') && (rBytes[1] == (byte)'P') && (rBytes[2] == 0x01))
+                        if (is_new_netDev(rBytes))
                         {
-                            if (is_new_netDev(rBytes))
+                            Invoke((EventHandler)delegate
                             {
-                                if (eventToInvoke == null)
-                                {
-                                    eventToInvoke = delegate
-                                    {
-                                        display_byte(rBytes, " eR: ");
-                                        newNetDevAdd(rBytes);
-                                    };
-                                }
-                                Invoke(eventToInvoke);
-                            }
+                                display_byte(rBytes, " eR: ");
+                                newNetDevAdd(rBytes);
+                            });
                         }
-                        else if ((rBytes[0] == (byte)'S') && (rBytes[1] == (byte)'P') && (rBytes[2] == 0x03))
+                    }
+                    else if ((rBytes[0] == (byte)'S') && (rBytes[1] == (byte)'P') && (rBytes[2] == 0x03))
+                    {
+                        Invoke((EventHandler)delegate
                         {
-                            if (eventToInvokeR == null)
-                            {
-                                eventToInvokeR = delegate
-                                {
-                                    richTextBoxStatu.Text = richTextBoxStatu.Text + "网络参数设置成功\r\n";
-                                    display_byte(rBytes, " eR: ");
-                                };
-                            }
-                            Invoke(eventToInvokeR);
-                        }
-                        else
+                            richTextBoxStatu.Text = richTextBoxStatu.Text + "网络参数设置成功\r\n";
+                            display_byte(rBytes, " eR: ");
+                        });
+                    }
+                    else
+                    {
+                        Invoke((EventHandler)delegate
                         {
-                            if (eventToInvokeT == null)
-                            {
-                                eventToInvokeT = delegate
-                                {
-                                    display_byte(rBytes, " eR: ");
-                                };
-                            }
-                            Invoke(eventToInvokeT);
-                        }
+                            display_byte(rBytes, " eR: ");
+                        });
                     }
                 }
             }
             catch (Exception)
             {
-                EventHandler eventToInvokeI = null;
-                if (eventToInvokeI == null)
+                Invoke((EventHandler)delegate
                 {
-                    eventToInvokeI = delegate
-                    {
-                        richTextBoxStatu.Text = richTextBoxStatu.Text + "搜索异常\r\n";
-                    };
-                }
-                Invoke(eventToInvokeI);
+                    richTextBoxStatu.Text = richTextBoxStatu.Text + "搜索异常\r\n";
+                });
             }
         }
         /// <summary>
@@ -375,7 +350,6 @@ namespace SP
         private bool is_new_netDev(byte[] rd)
         {
             int i;
-            EventHandler eventToInvoke = null;
             for (i = 0; i < NetDevNum; i ++)
             {
                 int index = i * 170;
@@ -385,14 +359,10 @@ namespace SP
                     // A known MAC has its whole record overwritten with the newest reply. It is
                     // not counted as new.
                     Buffer.BlockCopy(rd, 0, NetDevData,(i * 170), 170);
-                    if (eventToInvoke == null)
+                    Invoke((EventHandler)delegate
                     {
-                        eventToInvoke = delegate
-                        {
-                            richTextBoxStatu.Text += "设备已存在,更新成功\r\n";
-                        };
-                    }
-                    Invoke(eventToInvoke);
+                        richTextBoxStatu.Text += "设备已存在,更新成功\r\n";
+                    });
                     Invoke(new EventHandler(new NetDevRowUpdat { reply = new NetDevReply { form = this, rd = rd }, i = i }.rowUpdat));   // 刷新该行和设置面板
                     return false;
                 }
@@ -934,43 +904,32 @@ namespace SP
             Socket connection;
             while (true)  //持续不断监听客户端的连接请求
             {
-                EventHandler eventToInvoke = null;
+                //开始监听客户端连接请求
+                try
                 {
-                    //开始监听客户端连接请求
-                    try
-                    {
-                        connection = SocketWatch.Accept(); //接受客户端连接，生成用于通信的Socket
-                    }
-                    catch (Exception)
-                    {
-                        if (eventToInvoke == null)
-                        {
-                            eventToInvoke = delegate
-                            {
-                                richTextBoxStatu.Text = richTextBoxStatu.Text + "监听结束" + "\r\n";
-                            };
-                        }
-                        this.Invoke(eventToInvoke);
-                        break;
-                    }
-                    // The key is the remote IP and port. A reconnect from the same endpoint
-                    // replaces the old socket entry, so Add does not throw on a duplicate key.
-                    string remoteIP = connection.RemoteEndPoint.ToString();
-                    if (clientConnectionItems.Keys.Contains(remoteIP))
-                    {
-                        if (eventToInvoke == null)
-                        {
-                            eventToInvoke = delegate
-                            {
-                                richTextBoxStatu.Text = richTextBoxStatu.Text + "客户端重连" + remoteIP;
-                                richTextBoxStatu.Text += "\r\n";
-                            };
-                        }
-                        this.Invoke(eventToInvoke);
-                        clientConnectionItems.Remove(remoteIP);
-                    }
-                    clientConnectionItems.Add(remoteIP, connection); //把与客户端连接的Socket对象添加到键值对以客户端IP为索引到键值对里
+                    connection = SocketWatch.Accept(); //接受客户端连接，生成用于通信的Socket
                 }
+                catch (Exception)
+                {
+                    this.Invoke((EventHandler)delegate
+                    {
+                        richTextBoxStatu.Text = richTextBoxStatu.Text + "监听结束" + "\r\n";
+                    });
+                    break;
+                }
+                // The key is the remote IP and port. A reconnect from the same endpoint
+                // replaces the old socket entry, so Add does not throw on a duplicate key.
+                string remoteIP = connection.RemoteEndPoint.ToString();
+                if (clientConnectionItems.Keys.Contains(remoteIP))
+                {
+                    this.Invoke((EventHandler)delegate
+                    {
+                        richTextBoxStatu.Text = richTextBoxStatu.Text + "客户端重连" + remoteIP;
+                        richTextBoxStatu.Text += "\r\n";
+                    });
+                    clientConnectionItems.Remove(remoteIP);
+                }
+                clientConnectionItems.Add(remoteIP, connection); //把与客户端连接的Socket对象添加到键值对以客户端IP为索引到键值对里
                 // Each accepted connection gets its own background receive thread.
                 ParameterizedThreadStart pts = new ParameterizedThreadStart(receiClient);
                 Thread thr = new Thread(pts);

@@ -141,7 +141,6 @@ namespace SP
 
         private void udpReceiDealApp()//udp方式接收处理
         {
-            EventHandler handleX = null;
             try
             {
                 while (true)
@@ -158,16 +157,12 @@ namespace SP
             }
             catch (Exception)
             {
-                if (handleX == null)
-                {
-                    handleX = (EventHandler)delegate
-                    {
-                        richTextBoxStatu.Text += "UDP结束\r\n";
-                    };
-                }
                 // The end-of-UDP message is posted through Invoke, so this thread waits until the
                 // UI thread has shown it.
-                this.Invoke(handleX);
+                this.Invoke((EventHandler)delegate
+                {
+                    richTextBoxStatu.Text += "UDP结束\r\n";
+                });
             }
         }
 
