@@ -352,17 +352,17 @@ namespace SP
             textBoxTempDevLimitUp.Text = t.ToString();
 
             n = 35 + 2*x;
-            d = (double)s16_compo(dd[n++], dd[n]);
+            d = s16_compo(dd[n++], dd[n]);
             d /= 10;
             textBoxTempDevColdOffset.Text = d.ToString();
 
             n = 43 + 2 * x;
-            d = (double)s16_compo(dd[n++], dd[n]);
+            d = s16_compo(dd[n++], dd[n]);
             d /= 10;
             textBoxTempDevOffset.Text = d.ToString();
 
             n = 51 + 2 * x;
-            d = (double)s16_compo(dd[n++], dd[n]);
+            d = s16_compo(dd[n++], dd[n]);
             d /= 10;
             textBoxTempDevDamping.Text = d.ToString();
 
@@ -459,17 +459,17 @@ namespace SP
                 dataGridViewMultiTempe.Rows[6].Cells[i + 1].Value = t.ToString();
 
                 n = 35 + 2 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[9].Cells[i + 1].Value = d.ToString();
 
                 n = 43 + 2 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[10].Cells[i + 1].Value = d.ToString();
 
                 n = 51 + 2 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[8].Cells[i + 1].Value = d.ToString();
 
@@ -527,17 +527,17 @@ namespace SP
                 dataGridViewMultiTempe.Rows[6].Cells[i + 1].Value = t.ToString();
 
                 n = 7 + 16 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[9].Cells[i + 1].Value = d.ToString();
 
                 n = 9 + 16 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[10].Cells[i + 1].Value = d.ToString();
 
                 n = 15 + 16 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[8].Cells[i + 1].Value = d.ToString();
 
@@ -588,17 +588,17 @@ namespace SP
                 dataGridViewMultiTempe.Rows[6].Cells[i + 1].Value = t.ToString();
 
                 n = 35 + 2 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[9].Cells[i + 1].Value = d.ToString();
 
                 n = 43 + 2 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[10].Cells[i + 1].Value = d.ToString();
 
                 n = 51 + 2 * i;
-                d = (double)s16_compo(dd[n++], dd[n]);
+                d = s16_compo(dd[n++], dd[n]);
                 d /= 10;
                 dataGridViewMultiTempe.Rows[8].Cells[i + 1].Value = d.ToString();
 
@@ -737,7 +737,7 @@ namespace SP
             {
                 // Values are unsigned thousandths; e.g. raw 12000 shows as 12.000.
                 n = u16_compo(dd[3 + 2 * i], dd[4 + 2 * i]);
-                d = (double)n;
+                d = n;
                 d /= 1000;
                 tbxs[i].Text = d.ToString("F3");
 

@@ -892,9 +892,7 @@ namespace SP
         }
         private string GetCurrentTime()
         {
-            DateTime currentTime = new DateTime();
-            currentTime = DateTime.Now;
-            return currentTime.ToString("->HH:mm:ss.fff");
+            return DateTime.Now.ToString("->HH:mm:ss.fff");
         }
         /// <summary>
         /// 等待客户端连接，并且创建与之通信用的Socket，然后启动线程监听此连接端口发来的信息
