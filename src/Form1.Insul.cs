@@ -12,16 +12,16 @@ namespace SP
 	{
 		private	void	buttonInsulResisWrite_Click(object sender, EventArgs e)
 		{
-			int	num1,num2,num3,num4,num5,num6;
+			int	dividRP,dividRN,samplRP,samplRN,stabiRP,stabiRN;
 			// Convert.ToInt32 throws on empty or non-numeric text, so nothing is sent.
-			num1 = System.Convert.ToInt32(textBoxInsulDividRP.Text);
-			num2 = System.Convert.ToInt32(textBoxInsulDividRN.Text);
+			dividRP = System.Convert.ToInt32(textBoxInsulDividRP.Text);
+			dividRN = System.Convert.ToInt32(textBoxInsulDividRN.Text);
 			
-			num3 = System.Convert.ToInt32(textBoxInsulSamplRP.Text);
-			num4 = System.Convert.ToInt32(textBoxInsulSamplRN.Text);
+			samplRP = System.Convert.ToInt32(textBoxInsulSamplRP.Text);
+			samplRN = System.Convert.ToInt32(textBoxInsulSamplRN.Text);
 			
-			num5 = System.Convert.ToInt32(textBoxInsulStabiRP.Text);
-			num6 = System.Convert.ToInt32(textBoxInsulStabiRN.Text);
+			stabiRP = System.Convert.ToInt32(textBoxInsulStabiRP.Text);
+			stabiRN = System.Convert.ToInt32(textBoxInsulStabiRN.Text);
 			
 			tBuf[0] = (byte)System.Convert.ToInt32(textBoxSlaveAdd.Text);
 			tBuf[1] = 16;	//写命令
@@ -34,22 +34,22 @@ namespace SP
 			
 			// Each 32-bit value becomes two registers, low word first, each word high byte first.
 			// For example, 0x00012345 is sent as 23 45 00 01.
-			tBuf[7] = (byte)(num1>>8);		tBuf[8] = (byte)num1;
-			tBuf[9] = (byte)(num1>>24);		tBuf[10] = (byte)(num1>>16);
+			tBuf[7] = (byte)(dividRP>>8);		tBuf[8] = (byte)dividRP;
+			tBuf[9] = (byte)(dividRP>>24);		tBuf[10] = (byte)(dividRP>>16);
 			
-			tBuf[11] = (byte)(num2>>8);		tBuf[12] = (byte)num2;
-			tBuf[13] = (byte)(num2>>24);	tBuf[14] = (byte)(num2>>16);
+			tBuf[11] = (byte)(dividRN>>8);		tBuf[12] = (byte)dividRN;
+			tBuf[13] = (byte)(dividRN>>24);	tBuf[14] = (byte)(dividRN>>16);
 			
-			// Only the low 16 bits of num3 and num4 are sent, one register each. That is why the
+			// Only the low 16 bits of samplRP and samplRN are sent, one register each. That is why the
 			// byte count is 20 and not 24.
-			tBuf[15] = (byte)(num3>>8);		tBuf[16] = (byte)num3;
-			tBuf[17] = (byte)(num4>>8);		tBuf[18] = (byte)num4;
+			tBuf[15] = (byte)(samplRP>>8);		tBuf[16] = (byte)samplRP;
+			tBuf[17] = (byte)(samplRN>>8);		tBuf[18] = (byte)samplRN;
 			
-			tBuf[19] = (byte)(num5>>8);		tBuf[20] = (byte)num5;
-			tBuf[21] = (byte)(num5>>24);	tBuf[22] = (byte)(num5>>16);
+			tBuf[19] = (byte)(stabiRP>>8);		tBuf[20] = (byte)stabiRP;
+			tBuf[21] = (byte)(stabiRP>>24);	tBuf[22] = (byte)(stabiRP>>16);
 			
-			tBuf[23] = (byte)(num6>>8);		tBuf[24] = (byte)num6;
-			tBuf[25] = (byte)(num6>>24);	tBuf[26] = (byte)(num6>>16);
+			tBuf[23] = (byte)(stabiRN>>8);		tBuf[24] = (byte)stabiRN;
+			tBuf[25] = (byte)(stabiRN>>24);	tBuf[26] = (byte)(stabiRN>>16);
 
 			// The CRC covers bytes 0 to 26. Any change to the payload length must also move this
 			// range, tNum, and the counts in tBuf[5] and tBuf[6].
