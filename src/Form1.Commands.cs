@@ -179,7 +179,7 @@ namespace SP
         #endregion
 
         /// <summary>
-        /// 与 buttonCurreRead_Click 相同: 在测量轮询和 pollTypeFine 之间切换, 按钮文字随之改变
+        /// 在测量轮询和 pollTypeFine 之间切换, 按钮文字随之改变
         /// </summary>
         private void pollToggle(pollTypeE p, Button btn, string text)
         {

@@ -947,24 +947,7 @@ namespace SP
 
         private void buttonCurreRead_Click(object sender, EventArgs e)
         {
-            if (isConneDev == true)
-            {
-                
-                if (pollType != pollTypeE.pollTypeCurreRead)
-                {                    
-                    pollType = pollTypeE.pollTypeCurreRead;
-                    buttonCurreRead.Text = "停止读取";
-                }
-                else
-                {
-                    pollType = pollTypeE.pollTypeFine;
-                    buttonCurreRead.Text = "读取电流";
-                }
-            }
-            else
-            {
-                richTextBoxStatu.Text += "请先连接设备\r\n";
-            }
+            pollToggle(pollTypeE.pollTypeCurreRead, buttonCurreRead, "读取电流");
         }
 
         private void buttonReadACSet_Click(object sender, EventArgs e)
